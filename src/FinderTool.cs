@@ -312,6 +312,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		/// </summary>
 		public static Control ControlFromPoint(Point pt)
 		{
+			// user32 is absent under Mono on Unix: the control is found in managed code there.
+			if (Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX)
+				return FinderTool.ControlFromPointManaged(pt);
+
 			try 
 			{
 				return FinderTool.ControlFromPointUnsafe(pt);
@@ -321,6 +325,27 @@ namespace Infragistics.Win.UltraWinGrid.Design
 				// no permission for the unmanaged call, return null
 				return null;
 			}
+		}
+
+		private static Control ControlFromPointManaged(Point pt)
+		{
+			// The active form is searched first, then the other open forms; hidden and disabled
+			// children are skipped, as WindowFromPoint skips hidden and disabled windows.
+			Form active = Form.ActiveForm;
+			for (int pass = 0; pass < 2; pass++)
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					if ((pass == 0) != (form == active) || !form.Visible || !form.Bounds.Contains(pt))
+						continue;
+
+					Control found = form;
+					for (Control child; (child = found.GetChildAtPoint(found.PointToClient(pt), GetChildAtPointSkip.Invisible | GetChildAtPointSkip.Disabled)) != null; )
+						found = child;
+					return found;
+				}
+			}
+			return null;
 		}
 
 		private static Control ControlFromPointUnsafe(Point pt)
@@ -334,6 +359,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 		#endregion
   	}
+
+	public delegate void FinderControlEventHandler(object sender, FinderControlEventArgs e);
 
 	public class FinderControlEventArgs : ControlEventArgs
 	{
