@@ -2,7 +2,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 {
     using System;
     using System.Windows.Forms;
-    using Infragistics.Shared.Serialization;
     using Infragistics.Shared;
     using Infragistics.Win.UltraWinTree;
     using Infragistics.Win.UltraWinGrid;
@@ -50,7 +49,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 					//
 					// ----------------------------------------------------------------------------------
 					if ( this.fireDirtyStateChangedInOnPropertyChangedDeferred )
-						this.f( this, EventArgs.Empty );
+						this.dirtyStateChangedHandler( this, EventArgs.Empty );
 					// ----------------------------------------------------------------------------------
 
 					if ( !gridDataStructuresAreEquivalent )

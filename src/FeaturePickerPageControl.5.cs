@@ -441,7 +441,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
                 this.SetNodeCheckedState(FEATURENODE_ROWSIZING_FIXED, true);
             else if (fromGrid.DisplayLayout.Override.RowSizing == Infragistics.Win.UltraWinGrid.RowSizing.Free)
                 this.SetNodeCheckedState(FEATURENODE_ROWSIZING_FREE, true);
-            else if (fromGrid.DisplayLayout.Override.RowSizing == Infragistics.Win.UltraWinGrid.RowSizing.Sychronized)
+            else if (fromGrid.DisplayLayout.Override.RowSizing == Infragistics.Win.UltraWinGrid.RowSizing.Synchronized)
                 this.SetNodeCheckedState(FEATURENODE_ROWSIZING_SYNCHRONIZED, true);
             else
                 this.SetNodeCheckedState(FEATURENODE_ROWSIZING_DEFAULT, true);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 
-using Infragistics.Win.Design;
 
 
 
@@ -173,6 +172,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 		private void cmdApplyFeatures_Click(object sender, System.EventArgs e)
 		{
+			Utility.CopyDisplayLayout( this.gridTemp, this.gridBeingDesigned, (PropertyCategories)(-1) );
         }
 
         private void FeaturePickerPageControl_Load(object sender, System.EventArgs e)

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinGrid.Design 

@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using System.Security.Permissions;
 
 using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.Layout;
 
 #endregion //Using directives
 
@@ -159,8 +156,17 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 		public event System.EventHandler DirtyStateChanged
 		{
-			add { this.f += value; }
-			remove { this.f -= value; }
+			add { this.dirtyStateChangedHandler += value; }
+			remove { this.dirtyStateChangedHandler -= value; }
+		}
+
+		/// <summary>
+		/// Raises DirtyStateChanged, which marks the page dirty for its host.
+		/// </summary>
+		private void OnChange( EventArgs e )
+		{
+			if ( null != this.dirtyStateChangedHandler )
+				this.dirtyStateChangedHandler( this, e );
 		}
 
 		#endregion Events

@@ -594,6 +594,12 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 		private bool isInSummaryDisplayAreaProcessing = false;
 
+		/// <summary>
+		/// Maps each feature node key to its case number in treeFeatures_AfterCheck. Null until the first
+		/// AfterCheck builds it.
+		/// </summary>
+		private System.Collections.Hashtable treeNodeKeyMap = null;
+
 		#region CTor
 
 		/// <summary>

@@ -1,12 +1,14 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.Design;
 
 namespace DesignerHost
 {
 	/// <summary>
-	/// The host's main window: the finder tool with a few ordinary controls to capture.
+	/// The host's main window: the finder tool with a few ordinary controls to capture, and the sample grid
+	/// with a button that opens the grid designer on it.
 	/// </summary>
 	internal class MainForm : Form
 	{
@@ -14,6 +16,10 @@ namespace DesignerHost
 		private Label lblCaptured;
 		private Button btnSample;
 		private TextBox txtSample;
+		private UltraGrid sampleGrid;
+		private Button btnGridDesigner;
+		private CheckBox chkApplyMode;
+		private Label lblGridChange;
 
 		public MainForm()
 		{
@@ -44,7 +50,43 @@ namespace DesignerHost
 			this.txtSample.Size = new Size(160, 20);
 			this.txtSample.Name = "txtSample";
 
-			this.Controls.AddRange(new Control[] { this.finderTool, this.lblCaptured, this.btnSample, this.txtSample });
+			this.btnGridDesigner = new Button();
+			this.btnGridDesigner.Location = new Point(12, 100);
+			this.btnGridDesigner.Size = new Size(120, 28);
+			this.btnGridDesigner.Name = "btnGridDesigner";
+			this.btnGridDesigner.Text = "Grid designer...";
+			this.btnGridDesigner.Click += new EventHandler(this.btnGridDesigner_Click);
+
+			this.chkApplyMode = new CheckBox();
+			this.chkApplyMode.Location = new Point(144, 104);
+			this.chkApplyMode.Size = new Size(160, 20);
+			this.chkApplyMode.Name = "chkApplyMode";
+			this.chkApplyMode.Text = "Apply mode";
+
+			this.lblGridChange = new Label();
+			this.lblGridChange.Location = new Point(12, 136);
+			this.lblGridChange.Size = new Size(616, 20);
+			this.lblGridChange.Name = "lblGridChange";
+			this.lblGridChange.Text = "Sample grid: no change yet.";
+
+			this.sampleGrid = SampleGrid.Create();
+			this.sampleGrid.Location = new Point(12, 160);
+			this.sampleGrid.Size = new Size(616, 228);
+			this.sampleGrid.PropertyChanged += new Infragistics.Win.PropertyChangedEventHandler(this.sampleGrid_PropertyChanged);
+
+			this.Controls.AddRange(new Control[] { this.finderTool, this.lblCaptured, this.btnSample, this.txtSample,
+				this.btnGridDesigner, this.chkApplyMode, this.lblGridChange, this.sampleGrid });
+		}
+
+		private void btnGridDesigner_Click(object sender, EventArgs e)
+		{
+			using (UltraGridDesignerDialog dialog = new UltraGridDesignerDialog(this.sampleGrid, this.chkApplyMode.Checked))
+				dialog.ShowDialog(this);
+		}
+
+		private void sampleGrid_PropertyChanged(object sender, Infragistics.Win.PropertyChangedEventArgs e)
+		{
+			this.lblGridChange.Text = "Sample grid changed: " + e.ChangeInfo.Source.GetType().Name + "." + e.ChangeInfo.PropId;
 		}
 
 		private void finderTool_CaptureStarted(object sender, System.ComponentModel.CancelEventArgs e)

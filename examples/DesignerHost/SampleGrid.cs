@@ -1,0 +1,42 @@
+using System;
+using System.Data;
+using Infragistics.Win.UltraWinGrid;
+
+namespace DesignerHost
+{
+	/// <summary>
+	/// The grid the host designs: bound to a DataSet of two related tables, so it has two bands
+	/// (Customers and, through the relation, their Orders).
+	/// </summary>
+	internal static class SampleGrid
+	{
+		internal static UltraGrid Create()
+		{
+			DataSet data = new DataSet("Sample");
+			DataTable customers = data.Tables.Add("Customers");
+			customers.Columns.Add("CustomerID", typeof(int));
+			customers.Columns.Add("CompanyName", typeof(string));
+			customers.Columns.Add("City", typeof(string));
+			customers.Rows.Add(1, "Alfreds Futterkiste", "Berlin");
+			customers.Rows.Add(2, "Bon app'", "Marseille");
+			customers.Rows.Add(3, "Island Trading", "Cowes");
+
+			DataTable orders = data.Tables.Add("Orders");
+			orders.Columns.Add("OrderID", typeof(int));
+			orders.Columns.Add("CustomerID", typeof(int));
+			orders.Columns.Add("OrderDate", typeof(DateTime));
+			orders.Columns.Add("Amount", typeof(decimal));
+			orders.Rows.Add(10248, 1, new DateTime(2024, 7, 4), 440m);
+			orders.Rows.Add(10249, 1, new DateTime(2024, 7, 5), 1863.4m);
+			orders.Rows.Add(10250, 2, new DateTime(2024, 7, 8), 1552.6m);
+			orders.Rows.Add(10251, 3, new DateTime(2024, 7, 8), 654.06m);
+
+			data.Relations.Add("CustomerOrders", customers.Columns["CustomerID"], orders.Columns["CustomerID"]);
+
+			UltraGrid grid = new UltraGrid();
+			grid.Name = "sampleGrid";
+			grid.SetDataBinding(data, "Customers");
+			return grid;
+		}
+	}
+}

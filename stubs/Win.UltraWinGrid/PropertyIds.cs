@@ -1,0 +1,50 @@
+// Stand-in for the vendor library's PropertyIds, written from this code's calls.
+namespace Infragistics.Win.UltraWinGrid
+{
+	/// <summary>Ids of the grid properties whose change the grid reports through PropertyChanged.</summary>
+	public enum PropertyIds
+	{
+		UseFixedHeaders,
+		ViewStyleBand,
+		AutoFitColumns,
+		ScrollBounds,
+		ScrollStyle,
+		MaxRowScrollRegions,
+		MaxColScrollRegions,
+		Hidden,
+		CardView,
+		Fixed,
+		AllowAddNew,
+		HeaderClickAction,
+		AllowRowFiltering,
+		RowFilterAction,
+		RowFilterMode,
+		FilterUIType,
+		FilterOperandStyle,
+		FilterOperatorLocation,
+		FilterOperatorDefaultValue,
+		FilterClearButtonLocation,
+		FilterEvaluationTrigger,
+		MergedCellStyle,
+		MergedCellContentArea,
+		SupportDataErrorInfo,
+		AllowDelete,
+		AllowUpdate,
+		SelectTypeRow,
+		SelectTypeCol,
+		SelectTypeCell,
+		AllowColMoving,
+		AllowColSwapping,
+		AllowColSizing,
+		ColumnSizingArea,
+		RowSelectors,
+		RowSizing,
+		RowSizingArea,
+		FixedRowIndicator,
+		FixedRowSortOrder,
+		FixedRowStyle,
+		AllowRowSummaries,
+		GroupBySummaryDisplayStyle,
+		SummaryDisplayArea
+	}
+}
