@@ -9,7 +9,7 @@ namespace Infragistics.Win.UltraWinTree
 	/// <summary>
 	/// A self-drawn tree with check-box and option-button nodes. A click on a node selects it (AfterSelect);
 	/// a click on its glyph checks it (AfterCheck): a check box toggles, an option button becomes checked and
-	/// unchecks its option siblings; a disabled node or a node without a style does not change. A click on the
+	/// unchecks its option siblings; a node without a style, or a disabled one (or one below a disabled node), does not change. A click on the
 	/// plus/minus box, or a double click, expands or collapses a node. GetNodeByKey finds a node on any level.
 	/// </summary>
 	public class UltraTree : ScrollableControl, ISupportInitialize
@@ -201,7 +201,7 @@ namespace Infragistics.Win.UltraWinTree
 					if (style == NodeStyle.CheckBox || style == NodeStyle.OptionButton)
 					{
 						ButtonState state = (node.CheckedState == CheckState.Checked ? ButtonState.Checked : ButtonState.Normal)
-							| (node.Enabled ? 0 : ButtonState.Inactive);
+							| (node.IsEnabledInTree ? 0 : ButtonState.Inactive);
 						if (style == NodeStyle.CheckBox)
 							ControlPaint.DrawCheckBox(g, GlyphRect(rect), state | ButtonState.Flat);
 						else
@@ -212,7 +212,7 @@ namespace Infragistics.Win.UltraWinTree
 					Font font = node.Override.NodeAppearance.FontData.Bold == DefaultableBoolean.True ? bold : this.Font;
 					Size size = TextRenderer.MeasureText(node.Text, font);
 					Rectangle textRect = new Rectangle(textX, rect.Y, size.Width + 2, rect.Height);
-					Color fore = node.Enabled ? this.ForeColor : SystemColors.GrayText;
+					Color fore = node.IsEnabledInTree ? this.ForeColor : SystemColors.GrayText;
 					if (node.Selected && (this.Focused || !this.HideSelection))
 					{
 						g.FillRectangle(SystemBrushes.Highlight, textRect);
@@ -240,7 +240,7 @@ namespace Infragistics.Win.UltraWinTree
 				}
 				node.Selected = true;
 				Rectangle glyph = GlyphRect(row.Value);
-				if (p.X >= glyph.X && p.X < glyph.Right + 2 && node.Enabled)
+				if (p.X >= glyph.X && p.X < glyph.Right + 2 && node.IsEnabledInTree)
 				{
 					if (node.Override.NodeStyle == NodeStyle.CheckBox)
 						node.CheckedState = node.CheckedState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;

@@ -78,7 +78,9 @@ namespace Infragistics.Win.UltraWinTree
 			}
 		}
 
-		/// <summary>A disabled node is drawn greyed and cannot be checked or unchecked by the user.</summary>
+		/// <summary>
+		/// A disabled node, and every node below it, is drawn greyed and cannot be checked or unchecked by the user.
+		/// </summary>
 		public bool Enabled
 		{
 			get { return this.enabled; }
@@ -131,6 +133,11 @@ namespace Infragistics.Win.UltraWinTree
 					return true;
 			}
 			return false;
+		}
+
+		internal bool IsEnabledInTree
+		{
+			get { return this.enabled && (this.parent == null || this.parent.IsEnabledInTree); }
 		}
 
 		internal int Level
