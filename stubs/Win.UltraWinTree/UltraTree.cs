@@ -122,14 +122,21 @@ namespace Infragistics.Win.UltraWinTree
 				this.AfterSelect(this, new SelectEventArgs(this.SelectedNodes));
 		}
 
+		// Sizes the scrollable area to the visible rows and repaints; done once the handle exists.
 		internal void OnNodesChanged()
 		{
-			if (this.updateCount > 0)
+			if (this.updateCount > 0 || !this.IsHandleCreated)
 				return;
-			int height = 0;
-			foreach (KeyValuePair<UltraTreeNode, Rectangle> row in this.GetRows())
-				height = row.Value.Bottom;
-			this.AutoScrollMinSize = new Size(0, height);
+			int width = 0, height = 0;
+			using (Font bold = new Font(this.Font, FontStyle.Bold))
+			{
+				foreach (KeyValuePair<UltraTreeNode, Rectangle> row in this.GetRows())
+				{
+					width = System.Math.Max(width, this.GetTextRect(row.Key, row.Value, bold).Right + 4);
+					height = row.Value.Bottom;
+				}
+			}
+			this.AutoScrollMinSize = new Size(width, height);
 			this.Invalidate();
 		}
 
@@ -176,6 +183,15 @@ namespace Infragistics.Win.UltraWinTree
 			return new Rectangle(row.X + 14, row.Y + (row.Height - GlyphSize) / 2, GlyphSize, GlyphSize);
 		}
 
+		private Rectangle GetTextRect(UltraTreeNode node, Rectangle row, Font bold)
+		{
+			int x = row.X + 14;
+			if (node.Override.NodeStyle == NodeStyle.CheckBox || node.Override.NodeStyle == NodeStyle.OptionButton)
+				x += GlyphSize + 4;
+			Font font = node.Override.NodeAppearance.FontData.Bold == DefaultableBoolean.True ? bold : this.Font;
+			return new Rectangle(x, row.Y, TextRenderer.MeasureText(node.Text, font).Width + 2, row.Height);
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
@@ -196,7 +212,6 @@ namespace Infragistics.Win.UltraWinTree
 							g.DrawLine(SystemPens.ControlText, box.X + 4, box.Y + 2, box.X + 4, box.Y + 6);
 					}
 
-					int textX = rect.X + 14;
 					NodeStyle style = node.Override.NodeStyle;
 					if (style == NodeStyle.CheckBox || style == NodeStyle.OptionButton)
 					{
@@ -206,12 +221,10 @@ namespace Infragistics.Win.UltraWinTree
 							ControlPaint.DrawCheckBox(g, GlyphRect(rect), state | ButtonState.Flat);
 						else
 							ControlPaint.DrawRadioButton(g, GlyphRect(rect), state | ButtonState.Flat);
-						textX += GlyphSize + 4;
 					}
 
 					Font font = node.Override.NodeAppearance.FontData.Bold == DefaultableBoolean.True ? bold : this.Font;
-					Size size = TextRenderer.MeasureText(node.Text, font);
-					Rectangle textRect = new Rectangle(textX, rect.Y, size.Width + 2, rect.Height);
+					Rectangle textRect = this.GetTextRect(node, rect, bold);
 					Color fore = node.IsEnabledInTree ? this.ForeColor : SystemColors.GrayText;
 					if (node.Selected && (this.Focused || !this.HideSelection))
 					{
@@ -257,6 +270,12 @@ namespace Infragistics.Win.UltraWinTree
 			UltraTreeNode node = this.SelectedNode;
 			if (node != null && node.Nodes.Count > 0)
 				node.Expanded = !node.Expanded;
+		}
+
+		protected override void OnHandleCreated(System.EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			this.OnNodesChanged();
 		}
 
 		protected override void OnGotFocus(System.EventArgs e)
