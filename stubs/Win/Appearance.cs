@@ -15,6 +15,7 @@ namespace Infragistics.Win
 		public Color BackColor2 { get; set; }
 		public GradientStyle BackGradientStyle { get; set; }
 		public Color ForeColor { get; set; }
+		/// <summary>The image: an <see cref="System.Drawing.Image"/>, or an index into an image list.</summary>
 		public object Image { get; set; }
 
 		public FontData FontData

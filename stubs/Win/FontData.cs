@@ -8,6 +8,10 @@ namespace Infragistics.Win
 	/// </summary>
 	public class FontData
 	{
+		/// <summary>The size in points; zero or less keeps the base font's size.</summary>
+		public float SizeInPoints { get; set; }
+
+		/// <summary>Whether the font is bold; Default keeps the base font's weight.</summary>
 		public DefaultableBoolean Bold { get; set; }
 
 		public string BoldAsString
