@@ -609,7 +609,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 						this.drawingDragEffect = true;
 
 						AppearanceData appearance = new AppearanceData();
-						AppearancePropFlags requestedProps = PropertyCategories.Color;
+						AppearancePropFlags requestedProps = AppearancePropFlags.BackColor | AppearancePropFlags.ForeColor;
 
 						this.InitAppearance( ref appearance, ref requestedProps );
 

@@ -1451,7 +1451,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			string key = this.comboBoxLayout.Text.Trim();
 
 			// Key must not be null or spaces...
-			if ( null != key || key.Length > 0)
+			if ( null != key && key.Length > 0)
 			{
 				// Veryify band's layouts collection contains the specified key...
 				if ( band.RowLayouts.Exists(key) )
@@ -1516,7 +1516,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			string key = this.comboBoxLayout.Text.Trim();
 
 			// Key must not be null or spaces...
-			if ( null != key || key.Length > 0)
+			if ( null != key && key.Length > 0)
 			{
 				// Veryify band's layouts collection contains the specified key...
 				if ( band.RowLayouts.Exists(key) )

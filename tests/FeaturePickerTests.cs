@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinGrid.Design;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.Win32;
 using Xunit;
+using SelectType = Infragistics.Win.UltraWinGrid.SelectType;
 
 namespace GridDesign.Tests
 {
@@ -115,7 +116,7 @@ namespace GridDesign.Tests
 					return property;
 				owner = property.GetValue(owner, null);
 				if (bracket >= 0)
-					owner = owner.GetType().GetProperty("Item").GetValue(owner, new object[] { int.Parse(name.Substring(bracket + 1, name.Length - bracket - 2)) });
+					owner = owner.GetType().GetProperty("Item", new Type[] { typeof(int) }).GetValue(owner, new object[] { int.Parse(name.Substring(bracket + 1, name.Length - bracket - 2)) });
 			}
 		}
 

@@ -8,7 +8,8 @@ namespace DesignerHost
 {
 	/// <summary>
 	/// The host's main window: the finder tool with a few ordinary controls to capture, and the sample grid
-	/// with a button that opens the grid designer on it.
+	/// with a button that opens the grid designer on it, and a band picker with a button that opens the row layout
+	/// designer on the band picked.
 	/// </summary>
 	internal class MainForm : Form
 	{
@@ -20,6 +21,8 @@ namespace DesignerHost
 		private Button btnGridDesigner;
 		private CheckBox chkApplyMode;
 		private Label lblGridChange;
+		private ComboBox cboBand;
+		private Button btnRowLayoutDesigner;
 
 		public MainForm()
 		{
@@ -63,6 +66,19 @@ namespace DesignerHost
 			this.chkApplyMode.Name = "chkApplyMode";
 			this.chkApplyMode.Text = "Apply mode";
 
+			this.cboBand = new ComboBox();
+			this.cboBand.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cboBand.Location = new Point(320, 104);
+			this.cboBand.Size = new Size(120, 21);
+			this.cboBand.Name = "cboBand";
+
+			this.btnRowLayoutDesigner = new Button();
+			this.btnRowLayoutDesigner.Location = new Point(448, 100);
+			this.btnRowLayoutDesigner.Size = new Size(180, 28);
+			this.btnRowLayoutDesigner.Name = "btnRowLayoutDesigner";
+			this.btnRowLayoutDesigner.Text = "Row layout designer...";
+			this.btnRowLayoutDesigner.Click += new EventHandler(this.btnRowLayoutDesigner_Click);
+
 			this.lblGridChange = new Label();
 			this.lblGridChange.Location = new Point(12, 136);
 			this.lblGridChange.Size = new Size(616, 20);
@@ -74,13 +90,24 @@ namespace DesignerHost
 			this.sampleGrid.Size = new Size(616, 228);
 			this.sampleGrid.PropertyChanged += new Infragistics.Win.PropertyChangedEventHandler(this.sampleGrid_PropertyChanged);
 
+			foreach (UltraGridBand band in this.sampleGrid.DisplayLayout.Bands)
+				this.cboBand.Items.Add(band.Key);
+			this.cboBand.SelectedIndex = 0;
+
 			this.Controls.AddRange(new Control[] { this.finderTool, this.lblCaptured, this.btnSample, this.txtSample,
-				this.btnGridDesigner, this.chkApplyMode, this.lblGridChange, this.sampleGrid });
+				this.btnGridDesigner, this.chkApplyMode, this.cboBand, this.btnRowLayoutDesigner, this.lblGridChange, this.sampleGrid });
 		}
 
 		private void btnGridDesigner_Click(object sender, EventArgs e)
 		{
 			using (UltraGridDesignerDialog dialog = new UltraGridDesignerDialog(this.sampleGrid, this.chkApplyMode.Checked))
+				dialog.ShowDialog(this);
+		}
+
+		private void btnRowLayoutDesigner_Click(object sender, EventArgs e)
+		{
+			UltraGridBand band = this.sampleGrid.DisplayLayout.Bands[this.cboBand.SelectedIndex];
+			using (RowLayoutDesignerDialog dialog = new RowLayoutDesignerDialog(band))
 				dialog.ShowDialog(this);
 		}
 

@@ -6,7 +6,8 @@ namespace DesignerHost
 {
 	/// <summary>
 	/// The grid the host designs: bound to a DataSet of two related tables, so it has two bands
-	/// (Customers and, through the relation, their Orders).
+	/// (Customers and, through the relation, their Orders). The Customers band is in row-layout mode; the Orders band
+	/// is not.
 	/// </summary>
 	internal static class SampleGrid
 	{
@@ -36,6 +37,7 @@ namespace DesignerHost
 			UltraGrid grid = new UltraGrid();
 			grid.Name = "sampleGrid";
 			grid.SetDataBinding(data, "Customers");
+			grid.DisplayLayout.Bands[0].UseRowLayout = true;
 			return grid;
 		}
 	}

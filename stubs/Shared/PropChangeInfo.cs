@@ -24,5 +24,14 @@ namespace Infragistics.Shared
 		{
 			get { return this.propId; }
 		}
+
+		/// <summary>
+		/// The change that started this one. A change of this stand-in is reported by the object that changed, not
+		/// passed on from a sub-object, so it is its own trigger whatever <paramref name="source"/> is asked for.
+		/// </summary>
+		public PropChangeInfo FindTrigger(object source)
+		{
+			return this;
+		}
 	}
 }

@@ -5,8 +5,14 @@ namespace Infragistics.Win.UltraWinGrid
 	public class BandHeader : HeaderBase
 	{
 		internal BandHeader(UltraGridLayout layout, string caption)
-			: base(layout, caption)
+			: base(layout, caption, null)
 		{
+		}
+
+		/// <summary>The height of the band's caption line.</summary>
+		public int Height
+		{
+			get { return UltraGridColumn.PreferredHeight; }
 		}
 	}
 }

@@ -23,9 +23,37 @@ namespace Infragistics.Win.UltraWinGrid
 			get { return this.items[index]; }
 		}
 
-		public IEnumerator GetEnumerator()
+		/// <summary>The column with the key; throws when there is none.</summary>
+		public UltraGridColumn this[string key]
 		{
-			return this.items.GetEnumerator();
+			get
+			{
+				UltraGridColumn column = this.items.Find(c => c.Key == key);
+				if (column == null)
+					throw new KeyNotFoundException(key);
+				return column;
+			}
+		}
+
+		/// <summary>A new array of the columns.</summary>
+		public object[] All
+		{
+			get { return this.items.ToArray(); }
+		}
+
+		public bool Exists(string key)
+		{
+			return this.items.Exists(c => c.Key == key);
+		}
+
+		public ColumnEnumerator GetEnumerator()
+		{
+			return new ColumnEnumerator(this.items);
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return this.GetEnumerator();
 		}
 
 		internal void Add(UltraGridColumn item)

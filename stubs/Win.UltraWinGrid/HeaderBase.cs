@@ -10,11 +10,19 @@ namespace Infragistics.Win.UltraWinGrid
 		private UltraGridLayout layout;
 		private string caption;
 		private bool isFixed;
+		private UltraGridColumn column;
 
-		internal HeaderBase(UltraGridLayout layout, string caption)
+		internal HeaderBase(UltraGridLayout layout, string caption, UltraGridColumn column)
 		{
 			this.layout = layout;
 			this.caption = caption;
+			this.column = column;
+		}
+
+		/// <summary>The column of a column header; null for other headers.</summary>
+		public UltraGridColumn Column
+		{
+			get { return this.column; }
 		}
 
 		public string Caption

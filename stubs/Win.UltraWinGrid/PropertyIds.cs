@@ -45,6 +45,21 @@ namespace Infragistics.Win.UltraWinGrid
 		FixedRowStyle,
 		AllowRowSummaries,
 		GroupBySummaryDisplayStyle,
-		SummaryDisplayArea
+		SummaryDisplayArea,
+		UseRowLayout,
+		RowLayoutLabelStyle,
+		RowLayoutLabelPosition,
+		CardStyle,
+		OriginX,
+		OriginY,
+		SpanX,
+		SpanY,
+		LabelPosition,
+		AllowRowLayoutLabelSizing,
+		AllowRowLayoutCellSizing,
+		AllowRowLayoutLabelSpanSizing,
+		AllowRowLayoutCellSpanSizing,
+		AllowRowLayoutColMoving,
+		RowSelectorHeaderStyle
 	}
 }

@@ -13,10 +13,8 @@ namespace Infragistics.Win.UltraWinGrid
 	/// headers; a fixed header is shaded. While the layout uses fixed headers, clicking a column header
 	/// fixes or unfixes it, as the header's pin does in a grid.
 	/// </summary>
-	public class UltraGrid : UltraGridBase, ISupportInitialize, IGridDesignInfo
+	public class UltraGrid : UltraGridBase, ISupportInitialize
 	{
-		private bool designMode;
-
 		public UltraGrid()
 		{
 			this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
@@ -29,11 +27,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 		void ISupportInitialize.EndInit()
 		{
-		}
-
-		bool IGridDesignInfo.DesignMode
-		{
-			set { this.designMode = value; }
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
@@ -96,7 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
 				int x = 4 + 16 * this.GetDepth(band);
 				foreach (UltraGridColumn column in band.Columns)
 				{
-					if (column.IsChaptered)
+					if (column.IsChaptered || column.Hidden)
 						continue;
 					int width = TextRenderer.MeasureText(column.Header.Caption, this.Font).Width + 12;
 					rects.Add(new KeyValuePair<Rectangle, ColumnHeader>(new Rectangle(x, y, width, this.RowHeight - 2), column.Header));

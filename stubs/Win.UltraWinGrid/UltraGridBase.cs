@@ -5,19 +5,22 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Shared;
+using Infragistics.Win.Layout;
 
 namespace Infragistics.Win.UltraWinGrid
 {
 	/// <summary>
 	/// The grid control's object model: a display layout whose bands and columns are built from the bound data
 	/// (a DataSet member, a DataTable or any list), and a PropertyChanged notification naming the changed
-	/// object and property.
+	/// object and property. For a design page it hands out the grid-bag managers of a band's row layout.
 	/// </summary>
-	public class UltraGridBase : Control
+	public class UltraGridBase : Control, IGridDesignInfo
 	{
 		private UltraGridLayout displayLayout;
 		private object dataSource;
 		private string dataMember;
+		private IList boundList;
+		private bool designMode;
 
 		public UltraGridBase()
 		{
@@ -42,6 +45,42 @@ namespace Infragistics.Win.UltraWinGrid
 			get { return this.dataMember; }
 		}
 
+		/// <summary>The rows of the root band, made from the bound list.</summary>
+		public RowsCollection Rows
+		{
+			get { return new RowsCollection(this.displayLayout.Bands.Count > 0 ? this.displayLayout.Bands[0] : null, this.boundList); }
+		}
+
+		/// <summary>This grid has no scroll regions to split; the active ones are none.</summary>
+		public object ActiveRowScrollRegion
+		{
+			get { return null; }
+		}
+
+		public object ActiveColScrollRegion
+		{
+			get { return null; }
+		}
+
+		bool IGridDesignInfo.DesignMode
+		{
+			set { this.designMode = value; }
+		}
+
+		GridBagLayoutManager IGridDesignInfo.GetCellAreaGridBagLayoutManager(UltraGridBand band)
+		{
+			return band.CreateCellAreaLayoutManager();
+		}
+
+		GridBagLayoutManager IGridDesignInfo.GetHeaderAreaGridBagLayoutManager(UltraGridBand band)
+		{
+			return band.CreateHeaderAreaLayoutManager();
+		}
+
+		void IGridDesignInfo.EnsureColScrollRegionMetricsInitialized()
+		{
+		}
+
 		/// <summary>
 		/// Binds the grid to a list of the data source and builds the bands: the root band from the list's
 		/// properties, a child band (and a chaptered column) for each property that is itself a list, such as a
@@ -52,12 +91,14 @@ namespace Infragistics.Win.UltraWinGrid
 			this.dataSource = dataSource;
 			this.dataMember = dataMember;
 			this.displayLayout.Bands.Clear();
+			this.boundList = null;
 			if (dataSource == null)
 				return;
 
 			BindingContext context = this.BindingContext != null ? this.BindingContext : new BindingContext();
 			BindingManagerBase manager = context[dataSource, dataMember == null ? "" : dataMember];
 			object list = manager is CurrencyManager ? (object)((CurrencyManager)manager).List : dataSource;
+			this.boundList = list as IList;
 			string key = string.IsNullOrEmpty(dataMember) ? ListBindingHelper.GetListName(list, null) : dataMember.Substring(dataMember.LastIndexOf('.') + 1);
 			this.AddBand(list, key, null, new PropertyDescriptor[0]);
 		}
@@ -70,7 +111,7 @@ namespace Infragistics.Win.UltraWinGrid
 			foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(list, listAccessors))
 			{
 				bool isChaptered = typeof(IList).IsAssignableFrom(property.PropertyType);
-				band.Columns.Add(new UltraGridColumn(band, property.Name, property.DisplayName, isChaptered));
+				band.Columns.Add(new UltraGridColumn(band, property, isChaptered));
 				if (isChaptered)
 				{
 					PropertyDescriptor[] childAccessors = new PropertyDescriptor[listAccessors.Length + 1];

@@ -30,9 +30,21 @@ namespace Infragistics.Win.UltraWinGrid
 			this.addNewBox = new AddNewBox(this);
 		}
 
+		/// <summary>The grid the layout belongs to.</summary>
+		public UltraGridBase Grid
+		{
+			get { return this.grid; }
+		}
+
 		public UltraGridOverride Override
 		{
 			get { return this.@override; }
+		}
+
+		/// <summary>The layout always has its override.</summary>
+		public bool HasOverride
+		{
+			get { return this.@override != null; }
 		}
 
 		public BandsCollection Bands

@@ -1,5 +1,6 @@
 // Stand-in for the vendor library's UltraGridOverride, written from this code's calls.
 using System.Collections.Generic;
+using Infragistics.Win.Layout;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -43,6 +44,12 @@ namespace Infragistics.Win.UltraWinGrid
 		private AllowRowSummaries allowRowSummaries;
 		private GroupBySummaryDisplayStyle groupBySummaryDisplayStyle;
 		private SummaryDisplayAreas summaryDisplayArea = SummaryDisplayAreas.Default;
+		private RowLayoutSizing allowRowLayoutLabelSizing;
+		private RowLayoutSizing allowRowLayoutCellSizing;
+		private GridBagLayoutAllowSpanSizing allowRowLayoutLabelSpanSizing;
+		private GridBagLayoutAllowSpanSizing allowRowLayoutCellSpanSizing;
+		private GridBagLayoutAllowMoving allowRowLayoutColMoving;
+		private RowSelectorHeaderStyle rowSelectorHeaderStyle;
 
 		internal UltraGridOverride(UltraGridLayout layout)
 		{
@@ -239,6 +246,48 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			get { return this.summaryDisplayArea; }
 			set { this.Set(ref this.summaryDisplayArea, value, PropertyIds.SummaryDisplayArea); }
+		}
+
+		public RowLayoutSizing AllowRowLayoutLabelSizing
+		{
+			get { return this.allowRowLayoutLabelSizing; }
+			set { this.Set(ref this.allowRowLayoutLabelSizing, value, PropertyIds.AllowRowLayoutLabelSizing); }
+		}
+
+		public RowLayoutSizing AllowRowLayoutCellSizing
+		{
+			get { return this.allowRowLayoutCellSizing; }
+			set { this.Set(ref this.allowRowLayoutCellSizing, value, PropertyIds.AllowRowLayoutCellSizing); }
+		}
+
+		public GridBagLayoutAllowSpanSizing AllowRowLayoutLabelSpanSizing
+		{
+			get { return this.allowRowLayoutLabelSpanSizing; }
+			set { this.Set(ref this.allowRowLayoutLabelSpanSizing, value, PropertyIds.AllowRowLayoutLabelSpanSizing); }
+		}
+
+		public GridBagLayoutAllowSpanSizing AllowRowLayoutCellSpanSizing
+		{
+			get { return this.allowRowLayoutCellSpanSizing; }
+			set { this.Set(ref this.allowRowLayoutCellSpanSizing, value, PropertyIds.AllowRowLayoutCellSpanSizing); }
+		}
+
+		public GridBagLayoutAllowMoving AllowRowLayoutColMoving
+		{
+			get { return this.allowRowLayoutColMoving; }
+			set { this.Set(ref this.allowRowLayoutColMoving, value, PropertyIds.AllowRowLayoutColMoving); }
+		}
+
+		public RowSelectorHeaderStyle RowSelectorHeaderStyle
+		{
+			get { return this.rowSelectorHeaderStyle; }
+			set { this.Set(ref this.rowSelectorHeaderStyle, value, PropertyIds.RowSelectorHeaderStyle); }
+		}
+
+		/// <summary>The space around cards; -1 (never changed here) leaves it to the default.</summary>
+		public int CardSpacing
+		{
+			get { return -1; }
 		}
 
 		private void Set<T>(ref T field, T value, PropertyIds propId)

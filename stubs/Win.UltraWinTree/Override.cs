@@ -13,6 +13,8 @@ namespace Infragistics.Win.UltraWinTree
 		public NodeStyle NodeStyle { get; set; }
 		public SortType Sort { get; set; }
 		public int NodeSpacingBefore { get; set; }
+		/// <summary>Stored; the tree selects a node on a click whatever it says.</summary>
+		public SelectType SelectionType { get; set; }
 
 		public Appearance NodeAppearance
 		{

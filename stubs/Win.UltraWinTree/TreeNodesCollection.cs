@@ -53,6 +53,29 @@ namespace Infragistics.Win.UltraWinTree
 			return node;
 		}
 
+		/// <summary>Adds a node made on its own, with the nodes below it; its key must be new to the tree.</summary>
+		public void Add(UltraTreeNode node)
+		{
+			if (this.tree != null)
+				this.tree.RegisterNode(node);
+			node.Attach(this.tree, this.owner, this);
+			this.items.Add(node);
+			if (this.tree != null)
+				this.tree.OnNodesChanged();
+		}
+
+		/// <summary>Puts the collection, and the nodes in it, into <paramref name="tree"/>, registering their keys.</summary>
+		internal void Attach(UltraTree tree)
+		{
+			this.tree = tree;
+			foreach (UltraTreeNode node in this.items)
+			{
+				if (tree != null)
+					tree.RegisterNode(node);
+				node.Attach(tree, this.owner, this);
+			}
+		}
+
 		public void Remove(UltraTreeNode node)
 		{
 			if (this.items.Remove(node))

@@ -11,6 +11,8 @@ namespace Infragistics.Win.UltraWinTree
 	/// a click on its glyph checks it (AfterCheck): a check box toggles, an option button becomes checked and
 	/// unchecks its option siblings; a node without a style, or a disabled one (or one below a disabled node), does not change. A click on the
 	/// plus/minus box, or a double click, expands or collapses a node. GetNodeByKey finds a node on any level.
+	/// Moving the mouse onto a node's line raises MouseEnterElement with the line's element (and MouseLeaveElement when
+	/// it leaves); the tool tip an element is then given is shown.
 	/// </summary>
 	public class UltraTree : ScrollableControl, ISupportInitialize
 	{
@@ -23,6 +25,9 @@ namespace Infragistics.Win.UltraWinTree
 		private Dictionary<string, UltraTreeNode> nodesByKey = new Dictionary<string, UltraTreeNode>();
 		private List<UltraTreeNode> selectedNodes = new List<UltraTreeNode>();
 		private int updateCount;
+		private UltraTreeColumnSettings columnSettings = new UltraTreeColumnSettings();
+		private TreeNodeUIElement hotElement;
+		private System.Windows.Forms.ToolTip toolTip;
 
 		public UltraTree()
 		{
@@ -35,6 +40,16 @@ namespace Infragistics.Win.UltraWinTree
 
 		public event AfterNodeSelectEventHandler AfterSelect;
 		public event AfterNodeChangedEventHandler AfterCheck;
+		public event UIElementEventHandler MouseEnterElement;
+		public event UIElementEventHandler MouseLeaveElement;
+
+		public UltraTreeColumnSettings ColumnSettings
+		{
+			get { return this.columnSettings; }
+		}
+
+		/// <summary>The settings of the whole tree, stored.</summary>
+		public Override Override { get; set; }
 
 		public TreeNodesCollection Nodes
 		{
@@ -262,6 +277,51 @@ namespace Infragistics.Win.UltraWinTree
 				}
 				return;
 			}
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove(e);
+			UltraTreeNode hotNode = null;
+			int y = e.Y - this.AutoScrollPosition.Y;
+			foreach (KeyValuePair<UltraTreeNode, Rectangle> row in this.GetRows())
+			{
+				if (y >= row.Value.Y && y < row.Value.Bottom)
+					hotNode = row.Key;
+			}
+			if (this.hotElement != null && this.hotElement.Node == hotNode)
+				return;
+			this.LeaveHotElement();
+			if (hotNode == null)
+				return;
+			this.hotElement = new TreeNodeUIElement(hotNode);
+			if (this.MouseEnterElement != null)
+				this.MouseEnterElement(this, new UIElementEventArgs(this.hotElement));
+			if (this.hotElement.ToolTipItem != null)
+			{
+				ToolTipInfo info = this.hotElement.ToolTipItem.GetToolTipInfo(e.Location, this.hotElement, null, new ToolTipInfo());
+				if (this.toolTip == null)
+					this.toolTip = new System.Windows.Forms.ToolTip();
+				this.toolTip.SetToolTip(this, info == null ? null : info.ToolTipText);
+			}
+		}
+
+		protected override void OnMouseLeave(System.EventArgs e)
+		{
+			base.OnMouseLeave(e);
+			this.LeaveHotElement();
+		}
+
+		private void LeaveHotElement()
+		{
+			if (this.hotElement == null)
+				return;
+			TreeNodeUIElement element = this.hotElement;
+			this.hotElement = null;
+			if (this.toolTip != null)
+				this.toolTip.SetToolTip(this, null);
+			if (this.MouseLeaveElement != null)
+				this.MouseLeaveElement(this, new UIElementEventArgs(element));
 		}
 
 		protected override void OnMouseDoubleClick(MouseEventArgs e)

@@ -22,6 +22,14 @@ namespace Infragistics.Win.UltraWinTree
 		private bool enabled = true;
 		private bool expanded;
 
+		/// <summary>Creates a node with the key, not yet in a tree; adding it to a node collection puts it there.</summary>
+		public UltraTreeNode(string key)
+		{
+			this.key = key;
+			this.text = "";
+			this.nodes = new TreeNodesCollection(null, this);
+		}
+
 		internal UltraTreeNode(UltraTree tree, UltraTreeNode parent, TreeNodesCollection parentCollection, string key, string text)
 		{
 			this.tree = tree;
@@ -40,6 +48,12 @@ namespace Infragistics.Win.UltraWinTree
 		public string Text
 		{
 			get { return this.text; }
+			set
+			{
+				this.text = value;
+				if (this.tree != null)
+					this.tree.OnNodesChanged();
+			}
 		}
 
 		public Override Override
@@ -66,7 +80,7 @@ namespace Infragistics.Win.UltraWinTree
 				if (this.checkedState == value)
 					return;
 				this.checkedState = value;
-				if (value == CheckState.Checked && this.@override.NodeStyle == NodeStyle.OptionButton)
+				if (value == CheckState.Checked && this.@override.NodeStyle == NodeStyle.OptionButton && this.parentCollection != null)
 				{
 					foreach (UltraTreeNode sibling in this.parentCollection.Items)
 					{
@@ -74,7 +88,8 @@ namespace Infragistics.Win.UltraWinTree
 							sibling.checkedState = CheckState.Unchecked;
 					}
 				}
-				this.tree.OnAfterCheck(this);
+				if (this.tree != null)
+					this.tree.OnAfterCheck(this);
 			}
 		}
 
@@ -133,6 +148,15 @@ namespace Infragistics.Win.UltraWinTree
 					return true;
 			}
 			return false;
+		}
+
+		/// <summary>Puts the node, and the nodes below it, into <paramref name="parentCollection"/> of <paramref name="tree"/>.</summary>
+		internal void Attach(UltraTree tree, UltraTreeNode parent, TreeNodesCollection parentCollection)
+		{
+			this.tree = tree;
+			this.parent = parent;
+			this.parentCollection = parentCollection;
+			this.nodes.Attach(tree);
 		}
 
 		internal bool IsEnabledInTree

@@ -1,22 +1,14 @@
 // Stand-in for the vendor library's PropertyChangedEventArgs, written from this code's calls.
-using System;
 using Infragistics.Shared;
 
 namespace Infragistics.Win
 {
-	/// <summary>Says which object's property changed.</summary>
-	public class PropertyChangedEventArgs : EventArgs
+	/// <summary>Says which object's property changed; a control's kind of the shared notification.</summary>
+	public class PropertyChangedEventArgs : Infragistics.Shared.PropertyChangedEventArgs
 	{
-		private PropChangeInfo changeInfo;
-
 		public PropertyChangedEventArgs(PropChangeInfo changeInfo)
+			: base(changeInfo)
 		{
-			this.changeInfo = changeInfo;
-		}
-
-		public PropChangeInfo ChangeInfo
-		{
-			get { return this.changeInfo; }
 		}
 	}
 }

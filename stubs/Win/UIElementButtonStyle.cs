@@ -4,6 +4,8 @@ namespace Infragistics.Win
 	/// <summary>The look of a button.</summary>
 	public enum UIElementButtonStyle
 	{
-		VisualStudio2005Button
+		VisualStudio2005Button,
+		WindowsVista,
+		WindowsXPCommandButton
 	}
 }

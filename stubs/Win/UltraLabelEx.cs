@@ -5,7 +5,8 @@ using System.Windows.Forms;
 namespace Infragistics.Win
 {
 	/// <summary>
-	/// A label painted plainly from its appearance: back colour, fore colour, bold, text indented by Padding.
+	/// A label painted plainly from its appearance: back colour, fore colour, bold, text indented by Padding. With the
+	/// navigation-pane header style and no back colour of its own it is painted in the dark colour of such a header.
 	/// </summary>
 	public class UltraLabelEx : Control
 	{
@@ -35,7 +36,8 @@ namespace Infragistics.Win
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			Color back = this.appearance.BackColor.IsEmpty ? this.BackColor : this.appearance.BackColor;
+			Color back = !this.appearance.BackColor.IsEmpty ? this.appearance.BackColor
+				: this.Style == UltraLabelExStyle.Office2003OutlookNavPaneGroupHeader ? SystemColors.ControlDarkDark : this.BackColor;
 			Color fore = this.appearance.ForeColor.IsEmpty ? this.ForeColor : this.appearance.ForeColor;
 			using (SolidBrush brush = new SolidBrush(back))
 				e.Graphics.FillRectangle(brush, this.ClientRectangle);
