@@ -201,23 +201,26 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		/// <summary>
-		/// The resolved origin of <paramref name="column"/>: its own where set; otherwise right after the column before it
-		/// that takes part in the layout, in that column's layout row (the first such column starts at 0, 0).
+		/// The resolved origin of <paramref name="column"/>: its own where set; otherwise next to the column before it
+		/// that takes part in the layout: right after it in its layout row, or, in card view, right below it in its
+		/// layout column (the first such column starts at 0, 0).
 		/// </summary>
 		internal Point ResolveOrigin(UltraGridColumn column)
 		{
-			int nextX = 0, rowY = 0;
+			int nextX = 0, nextY = 0, prevX = 0, prevY = 0;
 			foreach (UltraGridColumn c in this.columns)
 			{
 				RowLayoutColumnInfo info = c.RowLayoutColumnInfo;
-				int x = info.OriginX >= 0 ? info.OriginX : nextX;
-				int y = info.OriginY >= 0 ? info.OriginY : rowY;
+				int x = info.OriginX >= 0 ? info.OriginX : this.cardView ? prevX : nextX;
+				int y = info.OriginY >= 0 ? info.OriginY : this.cardView ? nextY : prevY;
 				if (c == column)
 					return new Point(x, y);
 				if (c.IsVisibleInLayout)
 				{
+					prevX = x;
+					prevY = y;
 					nextX = x + info.SpanXResolved;
-					rowY = y;
+					nextY = y + info.SpanYResolved;
 				}
 			}
 			return Point.Empty;
