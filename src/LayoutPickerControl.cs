@@ -744,7 +744,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			if (this.isSourceLayoutPicker)
 			{
 				this.openFileDialog1.Title = "Select Layout File to Copy From";
-				this.saveFileDialog1.FileName = "*.lyt";
+				this.openFileDialog1.FileName = "*.lyt";
 
 				// The dialog result is not read here; the FileOk handler copies the chosen path
 				// into the text box.
