@@ -6,10 +6,13 @@ using Infragistics.Win.UltraWinGrid.Design;
 namespace DesignerHost
 {
 	/// <summary>
-	/// The host's main window: the finder tool with a few ordinary controls to capture.
+	/// The host's main window: the finder tool with a few ordinary controls to capture, and a button
+	/// for each page working on the sample grid.
 	/// </summary>
 	internal class MainForm : Form
 	{
+		private readonly Infragistics.Win.UltraWinGrid.UltraGrid grid = SampleGrid.Create();
+		private Button btnCopyLayout;
 		private FinderTool finderTool;
 		private Label lblCaptured;
 		private Button btnSample;
@@ -44,7 +47,20 @@ namespace DesignerHost
 			this.txtSample.Size = new Size(160, 20);
 			this.txtSample.Name = "txtSample";
 
-			this.Controls.AddRange(new Control[] { this.finderTool, this.lblCaptured, this.btnSample, this.txtSample });
+			this.btnCopyLayout = new Button();
+			this.btnCopyLayout.Location = new Point(12, 104);
+			this.btnCopyLayout.Size = new Size(140, 28);
+			this.btnCopyLayout.Name = "btnCopyLayout";
+			this.btnCopyLayout.Text = "Copy layout...";
+			this.btnCopyLayout.Click += new EventHandler(this.btnCopyLayout_Click);
+
+			this.Controls.AddRange(new Control[] { this.finderTool, this.lblCaptured, this.btnSample, this.txtSample, this.btnCopyLayout });
+		}
+
+		private void btnCopyLayout_Click(object sender, EventArgs e)
+		{
+			using (CopyWizardForm wizard = new CopyWizardForm(this.grid))
+				wizard.ShowDialog(this);
 		}
 
 		private void finderTool_CaptureStarted(object sender, System.ComponentModel.CancelEventArgs e)
