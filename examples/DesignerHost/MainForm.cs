@@ -7,11 +7,12 @@ using Infragistics.Win.UltraWinGrid.Design;
 namespace DesignerHost
 {
 	/// <summary>
-	/// The host's main window: the finder tool with a few ordinary controls to capture, and the sample grid
-	/// with a button that opens the grid designer on it.
+	/// The host's main window: the finder tool with a few ordinary controls to capture, and a button
+	/// for each page working on the sample grid.
 	/// </summary>
 	internal class MainForm : Form
 	{
+		private Button btnCopyLayout;
 		private FinderTool finderTool;
 		private Label lblCaptured;
 		private Button btnSample;
@@ -57,9 +58,16 @@ namespace DesignerHost
 			this.btnGridDesigner.Text = "Grid designer...";
 			this.btnGridDesigner.Click += new EventHandler(this.btnGridDesigner_Click);
 
+			this.btnCopyLayout = new Button();
+			this.btnCopyLayout.Location = new Point(300, 100);
+			this.btnCopyLayout.Size = new Size(140, 28);
+			this.btnCopyLayout.Name = "btnCopyLayout";
+			this.btnCopyLayout.Text = "Copy layout...";
+			this.btnCopyLayout.Click += new EventHandler(this.btnCopyLayout_Click);
+
 			this.chkApplyMode = new CheckBox();
 			this.chkApplyMode.Location = new Point(144, 104);
-			this.chkApplyMode.Size = new Size(160, 20);
+			this.chkApplyMode.Size = new Size(140, 20);
 			this.chkApplyMode.Name = "chkApplyMode";
 			this.chkApplyMode.Text = "Apply mode";
 
@@ -75,13 +83,19 @@ namespace DesignerHost
 			this.sampleGrid.PropertyChanged += new Infragistics.Win.PropertyChangedEventHandler(this.sampleGrid_PropertyChanged);
 
 			this.Controls.AddRange(new Control[] { this.finderTool, this.lblCaptured, this.btnSample, this.txtSample,
-				this.btnGridDesigner, this.chkApplyMode, this.lblGridChange, this.sampleGrid });
+				this.btnGridDesigner, this.chkApplyMode, this.btnCopyLayout, this.lblGridChange, this.sampleGrid });
 		}
 
 		private void btnGridDesigner_Click(object sender, EventArgs e)
 		{
 			using (UltraGridDesignerDialog dialog = new UltraGridDesignerDialog(this.sampleGrid, this.chkApplyMode.Checked))
 				dialog.ShowDialog(this);
+		}
+
+		private void btnCopyLayout_Click(object sender, EventArgs e)
+		{
+			using (CopyWizardForm wizard = new CopyWizardForm(this.sampleGrid))
+				wizard.ShowDialog(this);
 		}
 
 		private void sampleGrid_PropertyChanged(object sender, Infragistics.Win.PropertyChangedEventArgs e)

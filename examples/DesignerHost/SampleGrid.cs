@@ -5,8 +5,8 @@ using Infragistics.Win.UltraWinGrid;
 namespace DesignerHost
 {
 	/// <summary>
-	/// The grid the host designs: bound to a DataSet of two related tables, so it has two bands
-	/// (Customers and, through the relation, their Orders).
+	/// Makes the sample grid the pages work on: a grid bound to a small data set of two related tables
+	/// (Customers and their Orders), with two named entries in its layouts collection.
 	/// </summary>
 	internal static class SampleGrid
 	{
@@ -36,6 +36,8 @@ namespace DesignerHost
 			UltraGrid grid = new UltraGrid();
 			grid.Name = "sampleGrid";
 			grid.SetDataBinding(data, "Customers");
+			grid.Layouts.Add("Compact");
+			grid.Layouts.Add("Detailed");
 			return grid;
 		}
 	}

@@ -16,6 +16,7 @@ namespace Infragistics.Win.UltraWinGrid
 	public class UltraGridBase : Control
 	{
 		private UltraGridLayout displayLayout;
+		private readonly LayoutsCollection layouts = new LayoutsCollection();
 		private object dataSource;
 		private string dataMember;
 
@@ -30,6 +31,11 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridLayout DisplayLayout
 		{
 			get { return this.displayLayout; }
+		}
+
+		public LayoutsCollection Layouts
+		{
+			get { return this.layouts; }
 		}
 
 		public object DataSource

@@ -14,6 +14,7 @@ namespace Infragistics.Win
 		public Color BackColor { get; set; }
 		public Color BackColor2 { get; set; }
 		public GradientStyle BackGradientStyle { get; set; }
+		public Color BackColorDisabled { get; set; }
 		public Color ForeColor { get; set; }
 		/// <summary>The image: an <see cref="System.Drawing.Image"/>, or an index into an image list.</summary>
 		public object Image { get; set; }
@@ -22,5 +23,7 @@ namespace Infragistics.Win
 		{
 			get { return this.fontData; }
 		}
+
+		public HAlign TextHAlign { get; set; }
 	}
 }
