@@ -192,6 +192,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 	/// </summary>
 	internal class ShowNoActivateForm : Form
 	{
+
 		private const int SW_SHOWNA = 8;
 		internal const int SWP_NOACTIVATE = 0x0010;
 		/// <summary>
@@ -228,6 +229,14 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			//
 			if ( bounds.Size == Size.Empty )
 				return;
+
+			// user32 is absent under Mono on Unix: the form is shown through Windows Forms there.
+			if ( Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX )
+			{
+				this.TopMost = true;
+				this.Show();
+				return;
+			}
 
 			// Position and z-order are set before showing so the window appears in place without
 			// taking focus.
