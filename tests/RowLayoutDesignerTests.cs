@@ -266,7 +266,7 @@ namespace GridDesign.Tests
 				Check(dialog, "A1");
 				band.Columns["City"].Hidden = false;
 				band.Columns["CompanyName"].RowLayoutColumnInfo.SpanX = 2;
-				combo.SelectedIndex = 0;
+				combo.Text = "Cards";
 				Assert.True(ClickAndAnswer(Find<UltraButton>(dialog, "cmdLoadLayout"), "OK", null));
 				Assert.True(band.CardView && band.Columns["City"].Hidden);
 				Assert.Equal(4, band.Columns["CompanyName"].RowLayoutColumnInfo.SpanX);
@@ -274,14 +274,14 @@ namespace GridDesign.Tests
 				Assert.Equal(new[] { "City" }, ListedColumns(dialog));
 
 				// Loading again, with nothing changed since, asks nothing.
-				combo.SelectedIndex = 0;
+				combo.Text = "Cards";
 				Assert.False(ClickAndAnswer(Find<UltraButton>(dialog, "cmdLoadLayout"), "OK", null));
 
 				Assert.True(ClickAndAnswer(Find<UltraButton>(dialog, "cmdResetLayout"), "Yes", null));
 				Assert.Equal(2, band.Columns["CompanyName"].RowLayoutColumnInfo.SpanX);
 				Assert.Equal(-1, band.Columns["CompanyName"].RowLayoutColumnInfo.OriginX);
 
-				combo.SelectedIndex = 0;
+				combo.Text = "Cards";
 				Find<UltraButton>(dialog, "cmdRemoveLayout").PerformClick();
 				Assert.Equal(0, band.RowLayouts.Count);
 				Assert.Equal(SR.GetString("RowLayoutDesigner_LayoutLoadSave_ComboBox_Text_None"), combo.Text);

@@ -7,12 +7,12 @@ using Infragistics.Win.UltraWinGrid.Design;
 namespace DesignerHost
 {
 	/// <summary>
-	/// The host's main window: the finder tool with a few ordinary controls to capture, and the sample grid
-	/// with a button that opens the grid designer on it, and a band picker with a button that opens the row layout
-	/// designer on the band picked.
+	/// The host's main window: the finder tool with a few ordinary controls to capture, a button for each page
+	/// working on the sample grid, and a band picker for the row layout designer.
 	/// </summary>
 	internal class MainForm : Form
 	{
+		private Button btnCopyLayout;
 		private FinderTool finderTool;
 		private Label lblCaptured;
 		private Button btnSample;
@@ -60,20 +60,27 @@ namespace DesignerHost
 			this.btnGridDesigner.Text = "Grid designer...";
 			this.btnGridDesigner.Click += new EventHandler(this.btnGridDesigner_Click);
 
+			this.btnCopyLayout = new Button();
+			this.btnCopyLayout.Location = new Point(300, 100);
+			this.btnCopyLayout.Size = new Size(140, 28);
+			this.btnCopyLayout.Name = "btnCopyLayout";
+			this.btnCopyLayout.Text = "Copy layout...";
+			this.btnCopyLayout.Click += new EventHandler(this.btnCopyLayout_Click);
+
 			this.chkApplyMode = new CheckBox();
 			this.chkApplyMode.Location = new Point(144, 104);
-			this.chkApplyMode.Size = new Size(160, 20);
+			this.chkApplyMode.Size = new Size(140, 20);
 			this.chkApplyMode.Name = "chkApplyMode";
 			this.chkApplyMode.Text = "Apply mode";
 
 			this.cboBand = new ComboBox();
 			this.cboBand.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.cboBand.Location = new Point(320, 104);
+			this.cboBand.Location = new Point(320, 60);
 			this.cboBand.Size = new Size(120, 21);
 			this.cboBand.Name = "cboBand";
 
 			this.btnRowLayoutDesigner = new Button();
-			this.btnRowLayoutDesigner.Location = new Point(448, 100);
+			this.btnRowLayoutDesigner.Location = new Point(448, 56);
 			this.btnRowLayoutDesigner.Size = new Size(180, 28);
 			this.btnRowLayoutDesigner.Name = "btnRowLayoutDesigner";
 			this.btnRowLayoutDesigner.Text = "Row layout designer...";
@@ -95,7 +102,8 @@ namespace DesignerHost
 			this.cboBand.SelectedIndex = 0;
 
 			this.Controls.AddRange(new Control[] { this.finderTool, this.lblCaptured, this.btnSample, this.txtSample,
-				this.btnGridDesigner, this.chkApplyMode, this.cboBand, this.btnRowLayoutDesigner, this.lblGridChange, this.sampleGrid });
+				this.btnGridDesigner, this.chkApplyMode, this.btnCopyLayout, this.cboBand, this.btnRowLayoutDesigner,
+				this.lblGridChange, this.sampleGrid });
 		}
 
 		private void btnGridDesigner_Click(object sender, EventArgs e)
@@ -109,6 +117,12 @@ namespace DesignerHost
 			UltraGridBand band = this.sampleGrid.DisplayLayout.Bands[this.cboBand.SelectedIndex];
 			using (RowLayoutDesignerDialog dialog = new RowLayoutDesignerDialog(band))
 				dialog.ShowDialog(this);
+		}
+
+		private void btnCopyLayout_Click(object sender, EventArgs e)
+		{
+			using (CopyWizardForm wizard = new CopyWizardForm(this.sampleGrid))
+				wizard.ShowDialog(this);
 		}
 
 		private void sampleGrid_PropertyChanged(object sender, Infragistics.Win.PropertyChangedEventArgs e)

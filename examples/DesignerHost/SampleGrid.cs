@@ -5,9 +5,9 @@ using Infragistics.Win.UltraWinGrid;
 namespace DesignerHost
 {
 	/// <summary>
-	/// The grid the host designs: bound to a DataSet of two related tables, so it has two bands
-	/// (Customers and, through the relation, their Orders). The Customers band is in row-layout mode; the Orders band
-	/// is not.
+	/// Makes the sample grid the pages work on: a grid bound to a small data set of two related tables
+	/// (Customers and their Orders), with two named entries in its layouts collection. The Customers band is in
+	/// row-layout mode; the Orders band is not.
 	/// </summary>
 	internal static class SampleGrid
 	{
@@ -38,6 +38,8 @@ namespace DesignerHost
 			grid.Name = "sampleGrid";
 			grid.SetDataBinding(data, "Customers");
 			grid.DisplayLayout.Bands[0].UseRowLayout = true;
+			grid.Layouts.Add("Compact");
+			grid.Layouts.Add("Detailed");
 			return grid;
 		}
 	}

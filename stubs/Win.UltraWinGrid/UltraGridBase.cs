@@ -17,6 +17,7 @@ namespace Infragistics.Win.UltraWinGrid
 	public class UltraGridBase : Control, IGridDesignInfo
 	{
 		private UltraGridLayout displayLayout;
+		private readonly LayoutsCollection layouts = new LayoutsCollection();
 		private object dataSource;
 		private string dataMember;
 		private IList boundList;
@@ -33,6 +34,11 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridLayout DisplayLayout
 		{
 			get { return this.displayLayout; }
+		}
+
+		public LayoutsCollection Layouts
+		{
+			get { return this.layouts; }
 		}
 
 		public object DataSource
