@@ -337,6 +337,7 @@ namespace GridDesign.Tests
 				// A click on City's cell selects the column; the pane shows its layout info.
 				RowLayoutGridControl control = GridControl(dialog);
 				Point point = Center(Rect(dialog, typeof(CellUIElement), band.Columns["City"]));
+				Cursor.Position = control.PointToScreen(point);
 				MethodInfo onMouse = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
 				onMouse.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
 				typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
