@@ -81,7 +81,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			this.MinimizeBox = false;
 			this.Name = "RowLayoutDesignerDialog";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Row Layout Designer";
 			this.ResumeLayout(false);
 		}

@@ -87,7 +87,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			this.MinimizeBox = false;
 			this.Name = "UltraGridDesignerDialog";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Grid Designer";
 			this.ResumeLayout(false);
 		}
