@@ -395,7 +395,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
             // The press point is taken to screen coordinates and then into the grid control's
             // client space, so the grid element sees where the drag began in its own coordinates.
-            Point pt = this.PointToScreen(this.lastMouseDownPoint);
+            Point pt = this.ListBox.PointToScreen(this.lastMouseDownPoint);
 
             pt = this.RowLayoutGridControl.PointToClient(pt);
 
@@ -404,7 +404,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
             // The dragged item's rectangle goes through the same screen round trip, so the drag
             // element appears over the item in the grid control's space.
-            Rectangle screenRect = this.RectangleToScreen(this.dragItemRect);
+            Rectangle screenRect = this.ListBox.RectangleToScreen(this.dragItemRect);
 
             Rectangle rect = this.RowLayoutGridControl.RectangleToClient(screenRect);
 

@@ -186,8 +186,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		#region Painting
 
 		/// <summary>
-		/// Paints the element tree, the highlight of the selected columns and of the column being dragged, and the
-		/// rectangle that marks where a span or a drop into empty space would go.
+		/// Paints the element tree, the highlight of the selected columns and of the column being dragged, and, during a
+		/// drag, the rectangle that marks where a span or a drop into empty space would go.
 		/// </summary>
 		protected override void OnPaint( PaintEventArgs e )
 		{
@@ -196,9 +196,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			if ( ! this.mainElement.drawingDragEffect )
 				this.DrawColumnHighlights( e.Graphics );
 
+			// The element leaves the last preview in place when a drag ends, so it is drawn only while one goes on.
 			Rectangle dropRect = this.mainElement.drawDropRect;
 
-			if ( ! dropRect.IsEmpty )
+			if ( ! dropRect.IsEmpty && this.mainElement.IsDragging )
 			{
 				using ( Pen pen = new Pen( SystemColors.Highlight, 2 ) )
 					e.Graphics.DrawRectangle( pen, dropRect.X, dropRect.Y, dropRect.Width - 1, dropRect.Height - 1 );

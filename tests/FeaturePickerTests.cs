@@ -142,7 +142,7 @@ namespace GridDesign.Tests
 				Assert.Same(Node(dialog, "A1_0"), Node(dialog, "A1_1").Parent);
 				// Fixed headers: a node per band and per (not chaptered) column.
 				Assert.Equal("CompanyName", Node(dialog, "C2_0_1").Text);
-				Assert.Null(Node(dialog, "C2_0_3"));
+				Assert.Null(Node(dialog, "C2_0_4"));
 				Assert.Same(Node(dialog, "C2_0"), Node(dialog, "C2_1").Parent);
 				Assert.Equal(4, Node(dialog, "C2_1").Nodes.Count);
 

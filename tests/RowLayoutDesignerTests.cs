@@ -176,7 +176,7 @@ namespace GridDesign.Tests
 				Assert.Equal(idCell.Bottom, nameCell.Top);
 				Assert.Null(GridControl(dialog).MainElement.GetDescendant(typeof(CellUIElement), band.Columns["City"]));
 
-				Assert.Equal(new[] { "City" }, ListedColumns(dialog));
+				Assert.Equal(new[] { "City", "Phone" }, ListedColumns(dialog));
 				Assert.True(IsChecked(dialog, "A1") && !IsChecked(dialog, "A2") && IsChecked(dialog, "H1"));
 			}
 
@@ -271,7 +271,7 @@ namespace GridDesign.Tests
 				Assert.True(band.CardView && band.Columns["City"].Hidden);
 				Assert.Equal(4, band.Columns["CompanyName"].RowLayoutColumnInfo.SpanX);
 				Assert.True(IsChecked(dialog, "A2"));
-				Assert.Equal(new[] { "City" }, ListedColumns(dialog));
+				Assert.Equal(new[] { "City", "Phone" }, ListedColumns(dialog));
 
 				// Loading again, with nothing changed since, asks nothing.
 				combo.Text = "Cards";
@@ -300,7 +300,7 @@ namespace GridDesign.Tests
 				Item(menu, "RowLayoutDesigner_HideColumn_MenuItem").PerformClick();
 				Pump();
 				Assert.True(band.Columns["CompanyName"].Hidden);
-				Assert.Equal(new[] { "CompanyName" }, ListedColumns(dialog));
+				Assert.Equal(new[] { "CompanyName", "Phone" }, ListedColumns(dialog));
 
 				// On empty space: the band's items.
 				menu = PopupAt(dialog, EmptySpace(dialog));
@@ -318,7 +318,7 @@ namespace GridDesign.Tests
 				Assert.Equal(DefaultableBoolean.False, band.Override.RowSelectors);
 
 				Item(menu, "RowLayoutDesigner_SelectAllColumns_MenuItem").PerformClick();
-				Assert.Equal(3, Find<PropertyGrid>(dialog, "propertyGridRowLayoutColumnInfo").SelectedObjects.Length);
+				Assert.Equal(4, Find<PropertyGrid>(dialog, "propertyGridRowLayoutColumnInfo").SelectedObjects.Length);
 
 				Control columnSettings = Find<PropertyGrid>(dialog, "propertyGridRowLayoutColumnInfo").Parent;
 				Assert.True(columnSettings.Left < 0);

@@ -7,7 +7,7 @@ namespace DesignerHost
 	/// <summary>
 	/// Makes the sample grid the pages work on: a grid bound to a small data set of two related tables
 	/// (Customers and their Orders), with two named entries in its layouts collection. The Customers band is in
-	/// row-layout mode; the Orders band is not.
+	/// row-layout mode, with its Phone column hidden; the Orders band is not.
 	/// </summary>
 	internal static class SampleGrid
 	{
@@ -18,9 +18,10 @@ namespace DesignerHost
 			customers.Columns.Add("CustomerID", typeof(int));
 			customers.Columns.Add("CompanyName", typeof(string));
 			customers.Columns.Add("City", typeof(string));
-			customers.Rows.Add(1, "Alfreds Futterkiste", "Berlin");
-			customers.Rows.Add(2, "Bon app'", "Marseille");
-			customers.Rows.Add(3, "Island Trading", "Cowes");
+			customers.Columns.Add("Phone", typeof(string));
+			customers.Rows.Add(1, "Alfreds Futterkiste", "Berlin", "030-0074321");
+			customers.Rows.Add(2, "Bon app'", "Marseille", "91.24.45.40");
+			customers.Rows.Add(3, "Island Trading", "Cowes", "(198) 555-8888");
 
 			DataTable orders = data.Tables.Add("Orders");
 			orders.Columns.Add("OrderID", typeof(int));
@@ -38,6 +39,7 @@ namespace DesignerHost
 			grid.Name = "sampleGrid";
 			grid.SetDataBinding(data, "Customers");
 			grid.DisplayLayout.Bands[0].UseRowLayout = true;
+			grid.DisplayLayout.Bands[0].Columns["Phone"].Hidden = true;
 			grid.Layouts.Add("Compact");
 			grid.Layouts.Add("Detailed");
 			return grid;
