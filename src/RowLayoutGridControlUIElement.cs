@@ -444,7 +444,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			}
 			else if ( mousePos.X > scrollRect.Right )
 			{
-				double increment = (double)( scrollRect.X - mousePos.X ) / (double)Math.Max( 400, scrollRect.X - mousePos.X );
+				double increment = (double)( mousePos.X - scrollRect.Right ) / (double)Math.Max( 400, mousePos.X - scrollRect.Right );
 
 				scrollableElem.Scroll( ScrollableAreaUIElement.ScrollDirection.Right, increment );
 			}
@@ -457,7 +457,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			}
 			else if ( mousePos.Y > scrollRect.Bottom )
 			{
-				double increment = (double)( scrollRect.Y - mousePos.Y ) / (double)Math.Max( 400, scrollRect.Y - mousePos.Y );
+				double increment = (double)( mousePos.Y - scrollRect.Bottom ) / (double)Math.Max( 400, mousePos.Y - scrollRect.Bottom );
 				
 				scrollableElem.Scroll( ScrollableAreaUIElement.ScrollDirection.Below, increment );
 			}
@@ -492,7 +492,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
 				this.externalDragSource = value;
 
 				// So we can abort the drag
-				this.hasCapture = true;
+				if ( value )
+					this.hasCapture = true;
 			}
 		}
 
@@ -1787,8 +1788,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
 						{
 							// The collapsing row band grows to cover each item that was pushed, so
 							// items stacked behind a pushed item are pushed too.
+							spanYCollapsingRow = Math.Max( originYCollapsingRow + spanYCollapsingRow, gcaux.OriginY + gcaux.SpanY ) - Math.Min( originYCollapsingRow, gcaux.OriginY );
 							originYCollapsingRow = Math.Min( originYCollapsingRow, gcaux.OriginY );
-							spanYCollapsingRow = Math.Max( originYCollapsingRow + spanYCollapsingRow, gcaux.OriginY + gcaux.SpanY ) - originYCollapsingRow;
 
 							gcaux.OriginX = gcaux.OriginX + spanXSpread;
 						}
@@ -1823,8 +1824,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
 						if ( this.DoesItemOverlap( gcaux, hash, null ) &&
 							this.Intersects( originXCollapsingColumn, spanXCollapsingColumn, gcaux.OriginX, gcaux.SpanX ) )
 						{
+							spanXCollapsingColumn = Math.Max( originXCollapsingColumn + spanXCollapsingColumn, gcaux.OriginX + gcaux.SpanX ) - Math.Min( originXCollapsingColumn, gcaux.OriginX );
 							originXCollapsingColumn = Math.Min( originXCollapsingColumn, gcaux.OriginX );
-							spanXCollapsingColumn = Math.Max( originXCollapsingColumn + spanXCollapsingColumn, gcaux.OriginX + gcaux.SpanX ) - originXCollapsingColumn;
 
 							gcaux.OriginY = gcaux.OriginY + spanYSpread;
 						}
@@ -2104,10 +2105,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 				{
 					// Get the column list and its equivalend page mouse pos.
 					RowLayoutDesignerColumnListControl columnList = this.Control.RowLayoutPageControl.RowLayoutDesignerColumnListControl;
-					controlPos = columnList.PointToClient( screenPos );
+					Point listPos = columnList.PointToClient( screenPos );
 
 					
-					if ( columnList.Bounds.Contains( controlPos ) )
+					if ( columnList.Bounds.Contains( listPos ) )
 					{
 						// We're still in the column list
 						this.ColumnBeingDragged.Hidden = true;
