@@ -22,7 +22,7 @@ namespace GridDesign.Tests
 
 		// Opens the designer on a band of the sample grid as the example's main window does, shown so the page loads
 		// (at the screen's corner, so the points the pointer is put on are on the screen).
-		private static RowLayoutDesignerDialog Open(UltraGridBand band)
+		internal static RowLayoutDesignerDialog Open(UltraGridBand band)
 		{
 			RowLayoutDesignerDialog dialog = new RowLayoutDesignerDialog(band);
 			dialog.StartPosition = FormStartPosition.Manual;
@@ -32,7 +32,7 @@ namespace GridDesign.Tests
 			return dialog;
 		}
 
-		private static void Pump()
+		internal static void Pump()
 		{
 			for (int i = 0; i < 5; i++)
 				Application.DoEvents();
@@ -43,12 +43,12 @@ namespace GridDesign.Tests
 			return (T)parent.Controls.Find(name, true)[0];
 		}
 
-		private static RowLayoutGridControl GridControl(RowLayoutDesignerDialog dialog)
+		internal static RowLayoutGridControl GridControl(RowLayoutDesignerDialog dialog)
 		{
 			return dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.RowLayoutGridControl;
 		}
 
-		private static Rectangle Rect(RowLayoutDesignerDialog dialog, Type elementType, object context)
+		internal static Rectangle Rect(RowLayoutDesignerDialog dialog, Type elementType, object context)
 		{
 			UIElement element = GridControl(dialog).MainElement.GetDescendant(elementType, context);
 			return element == null ? Rectangle.Empty : element.Rect;

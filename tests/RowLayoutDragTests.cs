@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.Design;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
+using static GridDesign.Tests.RowLayoutDesignerTests;
 
 namespace GridDesign.Tests
 {
@@ -18,40 +19,14 @@ namespace GridDesign.Tests
 	{
 		#region Helpers
 
-		private static RowLayoutDesignerDialog Open(UltraGridBand band)
-		{
-			RowLayoutDesignerDialog dialog = new RowLayoutDesignerDialog(band);
-			dialog.StartPosition = FormStartPosition.Manual;
-			dialog.Location = Point.Empty;
-			dialog.Show();
-			Pump();
-			return dialog;
-		}
-
-		private static void Pump()
-		{
-			for (int i = 0; i < 5; i++)
-				Application.DoEvents();
-		}
-
-		private static RowLayoutGridControl Grid(RowLayoutDesignerDialog dialog)
-		{
-			return dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.RowLayoutGridControl;
-		}
-
-		private static Rectangle Rect(RowLayoutDesignerDialog dialog, Type elementType, object context)
-		{
-			return Grid(dialog).MainElement.GetDescendant(elementType, context).Rect;
-		}
-
 		private static Rectangle Cell(RowLayoutDesignerDialog dialog, string key)
 		{
-			return Rect(dialog, typeof(CellUIElement), Grid(dialog).Band.Columns[key]);
+			return Rect(dialog, typeof(CellUIElement), GridControl(dialog).Band.Columns[key]);
 		}
 
 		private static Rectangle Header(RowLayoutDesignerDialog dialog, string key)
 		{
-			return Rect(dialog, typeof(HeaderUIElement), Grid(dialog).Band.Columns[key].Header);
+			return Rect(dialog, typeof(HeaderUIElement), GridControl(dialog).Band.Columns[key].Header);
 		}
 
 		private static Point At(Rectangle rect, double x, double y)
@@ -150,7 +125,7 @@ namespace GridDesign.Tests
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
 			{
-				RowLayoutGridControl grid = Grid(dialog);
+				RowLayoutGridControl grid = GridControl(dialog);
 				bool guideShown = false;
 
 				// CustomerID's header onto the right quarter of City's: it goes after City, the others close up.
@@ -190,7 +165,7 @@ namespace GridDesign.Tests
 			{
 				// City sits below CustomerID; its cell's right guide dragged to CompanyName's right edge spans both.
 				Arrange(dialog, 2);
-				RowLayoutGridControl grid = Grid(dialog);
+				RowLayoutGridControl grid = GridControl(dialog);
 				Rectangle city = Cell(dialog, "City");
 				Rectangle name = Cell(dialog, "CompanyName");
 				string hint = null;
@@ -217,7 +192,7 @@ namespace GridDesign.Tests
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
 			{
-				RowLayoutGridControl grid = Grid(dialog);
+				RowLayoutGridControl grid = GridControl(dialog);
 				ListBox list = dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.ListBox;
 				Assert.Equal(new[] { "Phone" }, Listed(dialog));
 
@@ -272,7 +247,7 @@ namespace GridDesign.Tests
 				Arrange(dialog, 2);
 				dialog.ClientSize = new Size(440, 220);
 				Pump();
-				RowLayoutGridControl grid = Grid(dialog);
+				RowLayoutGridControl grid = GridControl(dialog);
 				Rectangle area = Rect(dialog, typeof(ScrollableLayoutAreaUIElement), null);
 				Rectangle start = Cell(dialog, "CustomerID");
 
@@ -316,7 +291,7 @@ namespace GridDesign.Tests
 				Arrange(dialog, 1);
 				Info(band, "Phone").Initialize(2, 0, 2, 6);
 				Pump();
-				RowLayoutGridControl grid = Grid(dialog);
+				RowLayoutGridControl grid = GridControl(dialog);
 				Rectangle wide = Rectangle.Union(Cell(dialog, "CompanyName"), Header(dialog, "CompanyName"));
 				Rectangle tall = Rectangle.Union(Cell(dialog, "Phone"), Header(dialog, "Phone"));
 				Assert.True(wide.Width > wide.Height && tall.Height > tall.Width);
@@ -360,7 +335,7 @@ namespace GridDesign.Tests
 				}
 				using (RowLayoutDesignerDialog dialog = Open(band))
 				{
-					RowLayoutGridControl grid = Grid(dialog);
+					RowLayoutGridControl grid = GridControl(dialog);
 					Rectangle city = Cell(dialog, "City");
 					Drag(grid, new Point(city.Right - 1, city.Y + city.Height / 2), new Point(city.X - 200, city.Y + city.Height / 2));
 					city = Cell(dialog, "City");
@@ -394,9 +369,9 @@ namespace GridDesign.Tests
 					Rectangle id = Cell(dialog, "CustomerID");
 					Rectangle name = Cell(dialog, "CompanyName");
 					if (horizontal)
-						Drag(Grid(dialog), new Point(id.Right - 1, id.Y + id.Height / 2), new Point(name.Right - 1, id.Y + id.Height / 2));
+						Drag(GridControl(dialog), new Point(id.Right - 1, id.Y + id.Height / 2), new Point(name.Right - 1, id.Y + id.Height / 2));
 					else
-						Drag(Grid(dialog), new Point(id.X + id.Width / 2, id.Bottom - 1), new Point(id.X + id.Width / 2, name.Bottom - 1));
+						Drag(GridControl(dialog), new Point(id.X + id.Width / 2, id.Bottom - 1), new Point(id.X + id.Width / 2, name.Bottom - 1));
 					Assert.Equal(4, horizontal ? Info(band, "CustomerID").SpanX : Info(band, "CustomerID").SpanY);
 					AssertNoOverlaps(band);
 				}
@@ -409,7 +384,7 @@ namespace GridDesign.Tests
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
 			{
-				RowLayoutGridControl grid = Grid(dialog);
+				RowLayoutGridControl grid = GridControl(dialog);
 				ListBox list = dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.ListBox;
 				ClickTool(dialog, "hideAllColumns");
 
