@@ -8,7 +8,7 @@ namespace Infragistics.Win.UltraWinToolbars
 {
 	/// <summary>
 	/// The strip along one edge of the container that shows docked toolbars. The top one shows each toolbar of its manager as
-	/// a row of buttons (image, caption, pressed look for a checked state button, tool tip) and clicks them through the
+	/// a row of buttons, wrapped to the strip's width (image, caption, pressed look for a checked state button, tool tip) and clicks them through the
 	/// manager; the other edges stay empty.
 	/// </summary>
 	public class UltraToolbarsDockArea : Control
@@ -67,6 +67,13 @@ namespace Infragistics.Win.UltraWinToolbars
 							x += 6;
 
 						int width = TextRenderer.MeasureText( props.Caption ?? "", this.Font ).Width + 10 + ( null != ImageOf( props ) ? 20 : 0 );
+
+						// A tool that does not fit in the strip's width goes on to the next row.
+						if ( x > 2 && x + width > this.Width )
+						{
+							rows++;
+							x = 2;
+						}
 
 						this.toolRects.Add( new KeyValuePair<ToolBase, Rectangle>( instance, new Rectangle( x, rows * RowHeight + 2, width, RowHeight - 4 ) ) );
 						x += width + 2;
