@@ -76,13 +76,13 @@ namespace GridDesign.Tests
 			return dialog;
 		}
 
-		private static void Pump()
+		internal static void Pump()
 		{
 			for (int i = 0; i < 5; i++)
 				Application.DoEvents();
 		}
 
-		private static T Find<T>(Control parent, string name) where T : Control
+		internal static T Find<T>(Control parent, string name) where T : Control
 		{
 			return (T)parent.Controls.Find(name, true)[0];
 		}

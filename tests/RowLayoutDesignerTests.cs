@@ -13,6 +13,7 @@ using Infragistics.Win.UltraWinGrid.Design;
 using Infragistics.Win.UltraWinTree;
 using Microsoft.Win32;
 using Xunit;
+using static GridDesign.Tests.FeaturePickerTests;
 
 namespace GridDesign.Tests
 {
@@ -30,17 +31,6 @@ namespace GridDesign.Tests
 			dialog.Show();
 			Pump();
 			return dialog;
-		}
-
-		internal static void Pump()
-		{
-			for (int i = 0; i < 5; i++)
-				Application.DoEvents();
-		}
-
-		private static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
 		}
 
 		internal static RowLayoutGridControl GridControl(RowLayoutDesignerDialog dialog)

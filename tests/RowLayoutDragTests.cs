@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.Design;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
+using static GridDesign.Tests.FeaturePickerTests;
 using static GridDesign.Tests.RowLayoutDesignerTests;
 
 namespace GridDesign.Tests
