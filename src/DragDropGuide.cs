@@ -17,8 +17,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		private const int ARROW_LENGTH	= 6;
 		private const int ARROW_WIDTH	= 11;
 
-		private DropLocation dropLocation = DropLocation.Left;
-
 		#endregion Member Variables
 
 		#region Constructor
@@ -46,8 +44,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		/// <param name="location">Side of the target the guide marks.</param>
 		internal void Initialize( Rectangle targetRect, DropLocation location )
 		{
-			this.dropLocation = location;
-
 			bool vertical = DropLocation.Left == location || DropLocation.Right == location;
 			int length = ( vertical ? targetRect.Height : targetRect.Width ) + 2 * ARROW_LENGTH;
 			Rectangle bounds;

@@ -192,7 +192,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 	/// </summary>
 	internal class ShowNoActivateForm : Form
 	{
-
 		private const int SW_SHOWNA = 8;
 		internal const int SWP_NOACTIVATE = 0x0010;
 		/// <summary>

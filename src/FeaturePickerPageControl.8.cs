@@ -8,6 +8,8 @@ using System.Security.Permissions;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.Layout;
 
 #endregion //Using directives
 

@@ -1,8 +1,4 @@
 using System;
-using System.Drawing;
-using System.Windows.Forms;
-
-using Infragistics.Win.UltraWinGrid;
 
 namespace Infragistics.Win.UltraWinGrid.Design
 {
@@ -25,7 +21,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 		private RowLayoutPageControl rowLayoutPage;
 		private System.Windows.Forms.Button cmdClose;
-		private bool dirty = false;
 
 		#endregion
 
@@ -88,31 +83,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 		#endregion // InitializeComponent
 
-		#region Properties
-
-		/// <summary>
-		/// The page the dialog hosts.
-		/// </summary>
-		internal RowLayoutPageControl RowLayoutPage
-		{
-			get { return this.rowLayoutPage; }
-		}
-
-		/// <summary>
-		/// True once the page has reported a change.
-		/// </summary>
-		internal bool Dirty
-		{
-			get { return this.dirty; }
-		}
-
-		#endregion // Properties
-
 		#region Event handlers
 
 		private void rowLayoutPage_DirtyStateChanged( object sender, EventArgs e )
 		{
-			this.dirty = true;
 			this.Text = "Row Layout Designer *";
 		}
 

@@ -1,9 +1,3 @@
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-
-using Infragistics.Win.UltraWinGrid;
-
 namespace Infragistics.Win.UltraWinGrid.Design
 {
 	/// <summary>
@@ -28,9 +22,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		/// </summary>
 		internal RowLayoutDesignerSaveLayoutDialog( UltraGridBand band )
 		{
-			if ( null == band )
-				throw new ArgumentNullException( "band" );
-
 			this.InitializeComponent();
 
 			for ( int i = 0; i < band.RowLayouts.Count; i++ )

@@ -1260,6 +1260,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			// that Initialize sets up.
 			this.Initialize(band);
 			this.SyncUIWithBandState();
+			EnsureGridColumnSelected(band);
 		}
 
 		private void pnlRowLayoutControl_Paint(object sender, System.Windows.Forms.PaintEventArgs e)

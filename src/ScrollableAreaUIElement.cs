@@ -5,6 +5,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 	using System.Drawing.Drawing2D;
 	using System.Windows.Forms;
 	using Infragistics.Win.UltraWinScrollBar;
+	using Infragistics.Shared;
 	using Infragistics.Win;
 
 	/// <summary>

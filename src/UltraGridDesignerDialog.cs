@@ -1,9 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-
-using Infragistics.Win.UltraWinGrid;
 
 namespace Infragistics.Win.UltraWinGrid.Design
 {
@@ -27,7 +22,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 		private FeaturePickerPageControl featurePickerPage;
 		private System.Windows.Forms.Button cmdClose;
-		private bool dirty = false;
 
 		#endregion
 
@@ -94,23 +88,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 		#endregion // InitializeComponent
 
-		#region Properties
-
-		/// <summary>
-		/// True once the page has reported a change.
-		/// </summary>
-		internal bool Dirty
-		{
-			get { return this.dirty; }
-		}
-
-		#endregion // Properties
-
 		#region Event handlers
 
 		private void featurePickerPage_DirtyStateChanged( object sender, EventArgs e )
 		{
-			this.dirty = true;
 			this.Text = "Grid Designer *";
 		}
 

@@ -123,7 +123,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 				to.Bands[i].Header.Fixed = from.Bands[i].Header.Fixed;
 
 				for ( int j = 0; j < from.Bands[i].Columns.Count && j < to.Bands[i].Columns.Count; j++ )
+				{
 					to.Bands[i].Columns[j].Header.Fixed = from.Bands[i].Columns[j].Header.Fixed;
+					to.Bands[i].Columns[j].Hidden = from.Bands[i].Columns[j].Hidden;
+				}
 			}
 		}
 

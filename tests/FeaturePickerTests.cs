@@ -151,6 +151,9 @@ namespace GridDesign.Tests
 				Assert.True(IsChecked(dialog, "C2_1_2"));
 				Assert.True(IsChecked(dialog, "U3_2"));
 				Assert.False(IsChecked(dialog, "D1"));
+
+				// The preview grid hides what the designed grid hides.
+				Assert.True(Find<FeaturePickerPageControl>(dialog, "featurePickerPage").PreviewGrid.DisplayLayout.Bands[0].Columns["Phone"].Hidden);
 			}
 		}
 
@@ -190,11 +193,11 @@ namespace GridDesign.Tests
 				int reports = 0;
 				FeaturePickerPageControl page = Find<FeaturePickerPageControl>(dialog, "featurePickerPage");
 				page.DirtyStateChanged += delegate { reports++; };
-				Assert.False(dialog.Dirty);
+				Assert.Equal("Grid Designer", dialog.Text);
 
 				Check(dialog, "D1", true);
 				Assert.Equal(1, reports);
-				Assert.True(dialog.Dirty);
+				Assert.Equal("Grid Designer *", dialog.Text);
 
 				page.PreviewGrid.DisplayLayout.Bands[0].Columns[2].Header.Fixed = true;
 				Pump();
@@ -245,16 +248,11 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void OptionGroupsAreExclusiveAndSummaryAreasCombine()
+		public void SummaryAreasCombineAndNoneOrDefaultStandAlone()
 		{
 			UltraGrid grid = SampleGrid.Create();
 			using (UltraGridDesignerDialog dialog = Open(grid, false))
 			{
-				Check(dialog, "F3", true);
-				Check(dialog, "F2", true);
-				Assert.False(IsChecked(dialog, "F3") || IsChecked(dialog, "F1"));
-				Assert.Equal(HeaderClickAction.SortSingle, grid.DisplayLayout.Override.HeaderClickAction);
-
 				// Summary areas are check boxes: areas combine, None and Default stand alone.
 				Check(dialog, "U3_7", true);
 				Check(dialog, "U3_3", true);

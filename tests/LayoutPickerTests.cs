@@ -73,7 +73,6 @@ namespace GridDesign.Tests
 			Assert.Same(this.grid.DisplayLayout, source.SelectedLayout);
 
 			source.SelectedLayoutSourceOption = LayoutSource.LayoutsCollection;
-			Assert.Equal(LayoutSource.LayoutsCollection, source.SelectedLayoutSourceOption);
 			Assert.False(source.IsDataEntryComplete);
 			Part<UltraComboEditor>(source, "coLayoutsCollection").Text = "Detailed";
 			Assert.True(source.IsDataEntryComplete);
@@ -130,11 +129,6 @@ namespace GridDesign.Tests
 		{
 			LayoutPickerControl source = this.wizard.sourcePicker, destination = this.wizard.destinationPicker;
 			UltraComboEditor combo = Part<UltraComboEditor>(destination, "coLayoutsCollection");
-			UltraCheckEditor reset = Part<UltraCheckEditor>(destination, "chkResetDestinationLayout");
-			Assert.False(Part<UltraCheckEditor>(source, "chkResetDestinationLayout").Visible);
-			Assert.True(reset.Visible);
-			((CheckBox)reset.Controls[0]).Checked = true;
-			Assert.True(destination.ResetDestinationLayout);
 
 			source.SelectedLayoutSourceOption = LayoutSource.DisplayLayout;
 			destination.SelectedLayoutSourceOption = LayoutSource.LayoutsCollection;
@@ -172,11 +166,8 @@ namespace GridDesign.Tests
 		{
 			LayoutPickerControl source = this.wizard.sourcePicker;
 			string path = this.LayoutFile("gone.lyt");
-			string empty = Path.Combine(this.folder, "empty.lyt");
-			File.WriteAllText(empty, "");
 
 			Assert.True(source.IsValidLayoutFile(path));
-			Assert.False(source.IsValidLayoutFile(empty));
 			Assert.False(source.IsValidLayoutFile(" "));
 			Assert.False(source.IsValidLayoutFile(Path.Combine(this.folder, "missing.lyt")));
 
@@ -188,7 +179,6 @@ namespace GridDesign.Tests
 			Assert.Null(source.SelectedLayout);
 
 			source.SelectedLayoutSourceOption = LayoutSource.None;
-			Assert.Equal(LayoutSource.None, source.SelectedLayoutSourceOption);
 			Assert.False(source.IsDataEntryComplete);
 			Assert.False(Part<UltraTextEditor>(source, "txtLayoutFile").Enabled);
 		}

@@ -33,9 +33,14 @@ namespace GridDesign.Tests
 			return dialog;
 		}
 
+		internal static RowLayoutPageControl Page(RowLayoutDesignerDialog dialog)
+		{
+			return Find<RowLayoutPageControl>(dialog, "rowLayoutPage");
+		}
+
 		internal static RowLayoutGridControl GridControl(RowLayoutDesignerDialog dialog)
 		{
-			return dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.RowLayoutGridControl;
+			return Page(dialog).RowLayoutDesignerColumnListControl.RowLayoutGridControl;
 		}
 
 		internal static Rectangle Rect(RowLayoutDesignerDialog dialog, Type elementType, object context)
@@ -59,9 +64,9 @@ namespace GridDesign.Tests
 			return Find<UltraTree>(dialog, "treeLayoutDesignOptions").GetNodeByKey(key).CheckedState == CheckState.Checked;
 		}
 
-		private static string[] ListedColumns(RowLayoutDesignerDialog dialog)
+		internal static string[] ListedColumns(RowLayoutDesignerDialog dialog)
 		{
-			ListBox list = dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.ListBox;
+			ListBox list = Page(dialog).RowLayoutDesignerColumnListControl.ListBox;
 			string[] items = new string[list.Items.Count];
 			for (int i = 0; i < items.Length; i++)
 				items[i] = list.Items[i].ToString();
@@ -116,7 +121,7 @@ namespace GridDesign.Tests
 		private static ContextMenu PopupAt(RowLayoutDesignerDialog dialog, Point clientPoint)
 		{
 			Cursor.Position = GridControl(dialog).PointToScreen(clientPoint);
-			ContextMenu menu = dialog.RowLayoutPage.RowLayoutControlContextMenu;
+			ContextMenu menu = Page(dialog).RowLayoutControlContextMenu;
 			typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu, new object[] { EventArgs.Empty });
 			return menu;
 		}
@@ -167,6 +172,8 @@ namespace GridDesign.Tests
 				Assert.Null(GridControl(dialog).MainElement.GetDescendant(typeof(CellUIElement), band.Columns["City"]));
 
 				Assert.Equal(new[] { "City", "Phone" }, ListedColumns(dialog));
+				// The first column is selected, its layout info shown in the Column Settings pane.
+				Assert.Same(band.Columns["CustomerID"].RowLayoutColumnInfo, Find<PropertyGrid>(dialog, "propertyGridRowLayoutColumnInfo").SelectedObject);
 				Assert.True(IsChecked(dialog, "A1") && !IsChecked(dialog, "A2") && IsChecked(dialog, "H1"));
 			}
 
@@ -377,10 +384,10 @@ namespace GridDesign.Tests
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
 			{
-				Assert.False(dialog.Dirty);
+				Assert.Equal("Row Layout Designer", dialog.Text);
 				Find<NumericUpDown>(dialog, "numericUpDownColumns").Value = 3;
 				Find<UltraButton>(dialog, "cmdReflowLayout").PerformClick();
-				Assert.True(dialog.Dirty);
+				Assert.Equal("Row Layout Designer *", dialog.Text);
 
 				band.Columns["CompanyName"].Hidden = true;
 				band.Columns["City"].RowLayoutColumnInfo.OriginX = 2;

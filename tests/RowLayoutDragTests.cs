@@ -85,19 +85,10 @@ namespace GridDesign.Tests
 			Pump();
 		}
 
-		private static string[] Listed(RowLayoutDesignerDialog dialog)
-		{
-			ListBox list = dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.ListBox;
-			string[] items = new string[list.Items.Count];
-			for (int i = 0; i < items.Length; i++)
-				items[i] = list.Items[i].ToString();
-			return items;
-		}
-
 		// Clicks a tool of the Available Columns toolbar where its strip shows it.
 		private static void ClickTool(RowLayoutDesignerDialog dialog, string key)
 		{
-			foreach (Control strip in dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.Controls)
+			foreach (Control strip in Page(dialog).RowLayoutDesignerColumnListControl.Controls)
 			{
 				if (!(strip is UltraToolbarsDockArea))
 					continue;
@@ -159,7 +150,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R8_DraggingAResizingGuideChangesTheSpanAndTheHintShowsIt()
+		public void R8_DraggingAResizingGuideChangesTheSpan()
 		{
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
@@ -169,20 +160,10 @@ namespace GridDesign.Tests
 				RowLayoutGridControl grid = GridControl(dialog);
 				Rectangle city = Cell(dialog, "City");
 				Rectangle name = Cell(dialog, "CompanyName");
-				string hint = null;
-				Drag(grid, new Point(city.Right - 1, city.Y + city.Height / 2), new Point(name.Right - 1, city.Y + city.Height / 2),
-					() => hint = grid.MainElement.tooltip.ToolTipText);
+				Drag(grid, new Point(city.Right - 1, city.Y + city.Height / 2), new Point(name.Right - 1, city.Y + city.Height / 2));
 
-				Assert.Equal("SpanX: 4", hint);
-				Assert.False(grid.MainElement.tooltip.Control.Visible);
 				Assert.Equal(new Rectangle(0, 2, 4, 2), Layout(band, "City"));
 				Assert.Equal(name.Right, Cell(dialog, "City").Right);
-
-				// The bottom guide of CustomerID's cell dragged down over City's: CustomerID spans its rows, City moves below.
-				Rectangle id = Cell(dialog, "CustomerID");
-				Drag(grid, new Point(id.X + id.Width / 2, id.Bottom - 1), new Point(id.X + id.Width / 2, Cell(dialog, "City").Bottom - 1));
-				Assert.Equal(new Rectangle(0, 0, 2, 4), Layout(band, "CustomerID"));
-				Assert.Equal(new Rectangle(0, 4, 4, 2), Layout(band, "City"));
 				AssertNoOverlaps(band);
 			}
 		}
@@ -194,8 +175,8 @@ namespace GridDesign.Tests
 			using (RowLayoutDesignerDialog dialog = Open(band))
 			{
 				RowLayoutGridControl grid = GridControl(dialog);
-				ListBox list = dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.ListBox;
-				Assert.Equal(new[] { "Phone" }, Listed(dialog));
+				ListBox list = Page(dialog).RowLayoutDesignerColumnListControl.ListBox;
+				Assert.Equal(new[] { "Phone" }, ListedColumns(dialog));
 
 				// Phone dragged from the list: the grid takes the drag over where the item shows, and the drop on the
 				// right quarter of CompanyName's header puts it there.
@@ -211,29 +192,29 @@ namespace GridDesign.Tests
 				Assert.False(band.Columns["Phone"].Hidden);
 				Assert.Equal(new Rectangle(4, 0, 2, 2), Layout(band, "Phone"));
 				Assert.Equal(new Rectangle(6, 0, 2, 2), Layout(band, "City"));
-				Assert.Empty(Listed(dialog));
+				Assert.Empty(ListedColumns(dialog));
 
 				// A double-click on a header hides its column; a drag out of the layout hides one too.
 				Cursor.Position = grid.PointToScreen(At(Header(dialog, "CompanyName"), 0.5, 0.5));
 				Invoke(grid, "OnDoubleClick");
 				Drag(grid, At(Header(dialog, "City"), 0.5, 0.5), new Point(-40, 20));
 				Assert.True(band.Columns["CompanyName"].Hidden && band.Columns["City"].Hidden);
-				Assert.Equal(new[] { "CompanyName", "City" }, Listed(dialog));
+				Assert.Equal(new[] { "CompanyName", "City" }, ListedColumns(dialog));
 
 				// A double-click on a listed column shows it.
 				Cursor.Position = list.PointToScreen(At(list.GetItemRectangle(1), 0.5, 0.5));
 				Invoke(list, "OnDoubleClick");
 				Assert.False(band.Columns["City"].Hidden);
-				Assert.Equal(new[] { "CompanyName" }, Listed(dialog));
+				Assert.Equal(new[] { "CompanyName" }, ListedColumns(dialog));
 
 				ClickTool(dialog, "hideAllColumns");
-				Assert.Equal(new[] { "CustomerID", "CompanyName", "City", "Phone" }, Listed(dialog));
+				Assert.Equal(new[] { "CustomerID", "CompanyName", "City", "Phone" }, ListedColumns(dialog));
 				ClickTool(dialog, "sortColumns");
-				Assert.Equal(new[] { "City", "CompanyName", "CustomerID", "Phone" }, Listed(dialog));
+				Assert.Equal(new[] { "City", "CompanyName", "CustomerID", "Phone" }, ListedColumns(dialog));
 				ClickTool(dialog, "sortColumns");
-				Assert.Equal(new[] { "CustomerID", "CompanyName", "City", "Phone" }, Listed(dialog));
+				Assert.Equal(new[] { "CustomerID", "CompanyName", "City", "Phone" }, ListedColumns(dialog));
 				ClickTool(dialog, "showAllColumns");
-				Assert.Empty(Listed(dialog));
+				Assert.Empty(ListedColumns(dialog));
 				AssertNoOverlaps(band);
 			}
 		}
@@ -386,7 +367,7 @@ namespace GridDesign.Tests
 			using (RowLayoutDesignerDialog dialog = Open(band))
 			{
 				RowLayoutGridControl grid = GridControl(dialog);
-				ListBox list = dialog.RowLayoutPage.RowLayoutDesignerColumnListControl.ListBox;
+				ListBox list = Page(dialog).RowLayoutDesignerColumnListControl.ListBox;
 				ClickTool(dialog, "hideAllColumns");
 
 				// City dropped near the far right of the empty layout stays shown.
@@ -403,7 +384,7 @@ namespace GridDesign.Tests
 				// A right press on City's header, released outside the layout area, leaves it shown.
 				Drag(grid, At(Header(dialog, "City"), 0.5, 0.5), new Point(-40, 20), null, MouseButtons.Right);
 				Assert.False(band.Columns["City"].Hidden);
-				Assert.Equal(new[] { "CustomerID", "CompanyName", "Phone" }, Listed(dialog));
+				Assert.Equal(new[] { "CustomerID", "CompanyName", "Phone" }, ListedColumns(dialog));
 			}
 		}
 

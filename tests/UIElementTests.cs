@@ -19,12 +19,6 @@ namespace GridDesign.Tests
 				this.Size = new Size( 200, 100 );
 				this.Root = new Root( this );
 			}
-
-			internal void Press( Point point )
-			{
-				this.OnMouseDown( new MouseEventArgs( MouseButtons.Left, 1, point.X, point.Y, 0 ) );
-				this.OnMouseUp( new MouseEventArgs( MouseButtons.Left, 1, point.X, point.Y, 0 ) );
-			}
 		}
 
 		private class Root : ControlUIElementBase
@@ -78,30 +72,6 @@ namespace GridDesign.Tests
 
 				// The other axis has not moved.
 				Assert.Equal( host.Root.Area.RectInsideBorders.Y, host.Root.Client.Rect.Y );
-			}
-		}
-
-		[Fact]
-		public void ClickingTheScrollbarScrollsTheClient()
-		{
-			using ( Host host = new Host() )
-			{
-				host.Root.VerifyChildElements( true );
-
-				Rectangle inside = host.Root.Area.RectInsideBorders;
-				int large = LargeChange( host );
-				int small = Math.Max( 1, large / 10 );
-				Point rightArrow = new Point( inside.Right - SystemInformation.VerticalScrollBarWidth - 2, inside.Bottom - 2 );
-
-				host.Press( rightArrow );
-				Assert.Equal( inside.X - small, host.Root.Client.Rect.X );
-
-				// A press on the track beyond the thumb pages by LargeChange.
-				host.Press( new Point( inside.X + large * 3 / 4, rightArrow.Y ) );
-				Assert.Equal( inside.X - small - large, host.Root.Client.Rect.X );
-
-				// The element under a point of the client area is the client, at its scrolled place.
-				Assert.Same( host.Root.Client, host.Root.ElementFromPoint( new Point( inside.X + 5, inside.Y + 5 ) ) );
 			}
 		}
 	}

@@ -7,7 +7,7 @@ namespace Infragistics.Win.Layout
 	/// The result of a grid-bag layout: each laid-out item's dimensions (enumerating yields the items) and the pixel
 	/// boundaries of the layout columns and rows, relative to the container's top-left corner.
 	/// </summary>
-	public class GridBagLayoutItemDimensionsCollection : IEnumerable
+	public class GridBagLayoutItemDimensionsCollection
 	{
 		private readonly ArrayList items = new ArrayList();
 		private readonly Hashtable dimensions = new Hashtable();

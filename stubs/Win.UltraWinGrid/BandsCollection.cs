@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Infragistics.Win.UltraWinGrid
 {
 	/// <summary>The layout's bands, the root band first, each child band after its parent.</summary>
-	public class BandsCollection : IEnumerable
+	public class BandsCollection
 	{
 		private List<UltraGridBand> items = new List<UltraGridBand>();
 

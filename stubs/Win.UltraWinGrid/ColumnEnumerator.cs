@@ -1,11 +1,10 @@
 // Stand-in for the vendor library's ColumnEnumerator, written from this code's calls.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace Infragistics.Win.UltraWinGrid
 {
 	/// <summary>Enumerates a band's columns, typed.</summary>
-	public class ColumnEnumerator : IEnumerator
+	public class ColumnEnumerator
 	{
 		private List<UltraGridColumn> items;
 		private int index = -1;
@@ -20,19 +19,9 @@ namespace Infragistics.Win.UltraWinGrid
 			get { return this.items[this.index]; }
 		}
 
-		object IEnumerator.Current
-		{
-			get { return this.Current; }
-		}
-
 		public bool MoveNext()
 		{
 			return ++this.index < this.items.Count;
-		}
-
-		void IEnumerator.Reset()
-		{
-			this.index = -1;
 		}
 	}
 }

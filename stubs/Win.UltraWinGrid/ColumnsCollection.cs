@@ -1,11 +1,10 @@
 // Stand-in for the vendor library's ColumnsCollection, written from this code's calls.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace Infragistics.Win.UltraWinGrid
 {
 	/// <summary>A band's columns, in the order of the bound list's properties.</summary>
-	public class ColumnsCollection : IEnumerable
+	public class ColumnsCollection
 	{
 		private List<UltraGridColumn> items = new List<UltraGridColumn>();
 
@@ -51,19 +50,9 @@ namespace Infragistics.Win.UltraWinGrid
 			return new ColumnEnumerator(this.items);
 		}
 
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return this.GetEnumerator();
-		}
-
 		internal void Add(UltraGridColumn item)
 		{
 			this.items.Add(item);
-		}
-
-		internal void Clear()
-		{
-			this.items.Clear();
 		}
 
 		internal int IndexOf(UltraGridColumn item)

@@ -18,7 +18,7 @@ namespace Infragistics.Win.UltraWinGrid
 	/// number, bool, enum, Color) of the layout and of the vendor-namespace objects its get-only properties
 	/// return. Load reads that format back and throws for anything else.
 	/// </summary>
-	public class UltraGridLayout : IDisposable
+	public class UltraGridLayout
 	{
 		private const string FileHeader = "GridDesign stand-in grid layout, version 1";
 		private const int MaxDepth = 4;

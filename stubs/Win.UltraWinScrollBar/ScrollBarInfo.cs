@@ -9,7 +9,7 @@ namespace Infragistics.Win.UltraWinScrollBar
 	/// scrollbar's (the largest value the user can reach is Maximum - LargeChange + 1). Setting <see cref="Value"/> raises
 	/// nothing; <see cref="Scroll"/> is raised when the user moves the scrollbar.
 	/// </summary>
-	public class ScrollBarInfo : IDisposable
+	public class ScrollBarInfo
 	{
 		private readonly Orientation orientation;
 

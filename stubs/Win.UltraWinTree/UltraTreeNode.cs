@@ -163,10 +163,5 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			get { return this.enabled && (this.parent == null || this.parent.IsEnabledInTree); }
 		}
-
-		internal int Level
-		{
-			get { return this.parent == null ? 0 : this.parent.Level + 1; }
-		}
 	}
 }

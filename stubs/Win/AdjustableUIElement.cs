@@ -6,20 +6,9 @@ namespace Infragistics.Win
 	/// </summary>
 	public class AdjustableUIElement : UIElement
 	{
-		private readonly bool supportsLeftRightAdjustments;
-		private readonly bool supportsUpDownAdjustments;
-
 		/// <summary>Creates the element under <paramref name="parent"/>, resizable along the axes given.</summary>
 		protected AdjustableUIElement( UIElement parent, bool supportsLeftRightAdjustments, bool supportsUpDownAdjustments ) : base( parent )
 		{
-			this.supportsLeftRightAdjustments	= supportsLeftRightAdjustments;
-			this.supportsUpDownAdjustments		= supportsUpDownAdjustments;
-		}
-
-		/// <summary>Whether the element can be resized along either axis.</summary>
-		public override bool Adjustable
-		{
-			get { return this.supportsLeftRightAdjustments || this.supportsUpDownAdjustments; }
 		}
 	}
 }

@@ -23,8 +23,6 @@ namespace Infragistics.Win
 
 		internal Graphics Graphics { get { return this.graphics; } }
 
-		internal AppearanceData AppearanceData { get { return this.appearance; } }
-
 		/// <summary>Fills <paramref name="rect"/> with the element's back colour.</summary>
 		public void DrawBackColor( Rectangle rect )
 		{
