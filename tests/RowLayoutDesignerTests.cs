@@ -288,6 +288,8 @@ namespace GridDesign.Tests
 		[Fact]
 		public void R5_TheContextMenuActsOnTheColumnUnderThePointerOrOnTheBand()
 		{
+			// Settings an earlier run of the designer saved could open the dialog with Column Settings shown.
+			Registry.CurrentUser.DeleteSubKeyTree(RowLayoutDesignerDialog.ROWLAYOUTDESIGNER_REG_KEY, false);
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
 			{
