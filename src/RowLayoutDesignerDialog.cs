@@ -3,7 +3,7 @@ using System;
 namespace Infragistics.Win.UltraWinGrid.Design
 {
 	/// <summary>
-	/// The row layout designer dialog: hosts the row layout page for one band. It marks itself dirty when the page
+	/// The row layout designer dialog: hosts the row layout page for one band. It marks its title dirty when the page
 	/// reports a change, has the page restore its settings when it is shown and save them when it closes.
 	/// </summary>
 	internal class RowLayoutDesignerDialog : System.Windows.Forms.Form

@@ -4,7 +4,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 {
 	/// <summary>
 	/// The grid designer dialog: hosts the feature picker page for one grid. It initializes the page for
-	/// the grid, marks itself dirty when the page reports a change, and has the page save its settings
+	/// the grid, marks its title dirty when the page reports a change, and has the page save its settings
 	/// when it closes.
 	/// </summary>
 	internal class UltraGridDesignerDialog : System.Windows.Forms.Form
