@@ -222,9 +222,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
 							if ( band.Layout.HasOverride && band.Layout.Override.CardSpacing >= 0 )
 								borderSpacing = band.Layout.Override.CardSpacing;
 
-							// Only one spacing is added here, while layout adds three, so the
-							// measured width can be smaller than the drawn card.
-							tempWidth += borderSpacing;
+							// Three spacings are added, as layout adds them to the drawn card.
+							tempWidth += (borderSpacing * 3);
 						}
 
 						width  = tempWidth;

@@ -539,10 +539,11 @@ namespace Infragistics.Win.UltraWinGrid.Design
             }
             else
             {
-                // A combined value means neither None nor Default applies. Both nodes are cleared
-                // first so neither stays checked beside the area nodes set below.
+                // A combined value means neither None nor Default applies. Every node of the group
+                // is cleared first so neither None, Default nor an area from an earlier fill stays
+                // checked beside the area nodes set below.
                 this.SetNodeCheckedState(FEATURENODE_SUMMARIES_SUMMARYDISPLAYAREA_NONE, false);
-                this.SetNodeCheckedState(FEATURENODE_SUMMARIES_SUMMARYDISPLAYAREA_DEFAULT, false);
+                this.SetSiblingNodesCheckedState(FEATURENODE_SUMMARIES_SUMMARYDISPLAYAREA_NONE, false);
 
                 // SummaryDisplayArea is a combination of flags, so each area is tested on its own
                 // bit rather than with equality. For example, Top combined with BottomFixed checks

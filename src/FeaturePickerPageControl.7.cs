@@ -245,11 +245,14 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			if ( e.TreeNode == null )
 				return;
 			
+			// A nested call, raised by a check state set from this handler, finds the flag set
+			// already and leaves it set for the outer call.
+			bool wasIgnoringPreviewGridPropertyChangedEvent = ignorePreviewGridPropertyChangedEvent;
 			try
 			{
 				// Set while both grids are written, so the preview grid's property-changed
-				// handling can skip changes made from here. The finally block clears it even if a
-				// case throws.
+				// handling can skip changes made from here. The finally block puts it back even if
+				// a case throws.
 				ignorePreviewGridPropertyChangedEvent = true;												
 
 				// A node with a null key, or a key not in the map, skips the switch. It still
@@ -1274,9 +1277,9 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			}
 			finally
 			{
-				// Cleared in finally, so the preview grid's property-changed handling resumes even
+				// Put back in finally, so the preview grid's property-changed handling resumes even
 				// after an exception in a case.
-				ignorePreviewGridPropertyChangedEvent = false;
+				ignorePreviewGridPropertyChangedEvent = wasIgnoringPreviewGridPropertyChangedEvent;
 			}
 
 			// The change is reported for every node that raises this event, including nodes whose

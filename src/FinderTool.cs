@@ -303,7 +303,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		#region Native
 
 		[System.Runtime.InteropServices.DllImport("user32", EntryPoint="WindowFromPoint")]
-		private static extern IntPtr WindowFromPoint(int xPoint, int yPoint);
+		private static extern IntPtr WindowFromPoint(Point point);
 		
 		
 		/// <summary>
@@ -350,7 +350,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 		private static Control ControlFromPointUnsafe(Point pt)
 		{
-			IntPtr		hWnd = FinderTool.WindowFromPoint(pt.X, pt.Y);
+			IntPtr		hWnd = FinderTool.WindowFromPoint(pt);
 			if (hWnd == IntPtr.Zero)
 				return null;
 

@@ -2307,6 +2307,21 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 			this.scrollableLayoutAreaElem = null;
 
+			if ( null != this.dragEffect )
+				this.dragEffect.Dispose();
+
+			if ( null != this.dropGuide )
+				this.dropGuide.Dispose();
+
+			if ( null != this.tooltip )
+				this.tooltip.Dispose();
+
+			if ( null != this.spanResizeCursorHoriz )
+				this.spanResizeCursorHoriz.Dispose();
+
+			if ( null != this.spanResizeCursorVert )
+				this.spanResizeCursorVert.Dispose();
+
 			base.OnDispose();
 		}
 

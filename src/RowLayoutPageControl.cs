@@ -2478,9 +2478,12 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			// Set the label style
 			if ( this.band.RowLayoutLabelStyle == RowLayoutLabelStyle.WithCellData )
 			{
-				// Only the checked state is set here, and nothing is done when the style is
-				// something other than WithCellData.
+				// Checked for WithCellData, unchecked for any other style.
 				this.treeLayoutDesignOptions.GetNodeByKey(LAYOUTDESIGN_STANDARDVIEW_KEEPHEADERSWITHCELLS).CheckedState = CheckState.Checked;
+			}
+			else
+			{
+				this.treeLayoutDesignOptions.GetNodeByKey(LAYOUTDESIGN_STANDARDVIEW_KEEPHEADERSWITHCELLS).CheckedState = CheckState.Unchecked;
 			}
 
 			//Set the Card Style

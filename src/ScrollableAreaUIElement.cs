@@ -275,6 +275,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 				if (this.clientElemSize.Width > rectInsideBorders.Width - (verticalScrollbar ? scrollbarWidth : 0))
 					horizontalScrollbar = true;
 
+				// A horizontal bar takes height in turn, which can make a vertical bar necessary.
+				if (horizontalScrollbar && this.clientElemSize.Height > rectInsideBorders.Height - scrollbarHeight)
+					verticalScrollbar = true;
+
 				// add the client elem
 				this.ChildElements.Add(this.ClientContainerElem);
 

@@ -263,6 +263,15 @@ namespace GridDesign.Tests
 				Assert.Equal(SummaryDisplayAreas.None, grid.DisplayLayout.Override.SummaryDisplayArea);
 				Check(dialog, "U3_1", false);
 				Assert.True(IsChecked(dialog, "U3_1"));
+
+				// Filled again from a grid that now shows Top alone, the tree keeps no area of the earlier fill.
+				Check(dialog, "U3_3", true);
+				grid.DisplayLayout.Override.SummaryDisplayArea = SummaryDisplayAreas.Top;
+				FeaturePickerPageControl page = Find<FeaturePickerPageControl>(dialog, "featurePickerPage");
+				page.InitializeBegin(typeof(UltraGrid), grid, false);
+				page.InitializeEnd();
+				Assert.True(IsChecked(dialog, "U3_7"));
+				Assert.False(IsChecked(dialog, "U3_3"));
 			}
 		}
 

@@ -9,7 +9,7 @@ namespace GridDesign.Tests
 {
 	public class UIElementTests
 	{
-		/// <summary>A control hosting a scrollable area of 200 x 100 around a 1000 x 500 client element.</summary>
+		/// <summary>A control hosting a scrollable area of 200 x 100 around a client element, 1000 x 500 unless set.</summary>
 		private class Host : Control
 		{
 			internal readonly Root Root;
@@ -25,6 +25,7 @@ namespace GridDesign.Tests
 		{
 			internal readonly ScrollableAreaUIElement Area;
 			internal readonly UIElement Client;
+			internal Size ClientSize = new Size( 1000, 500 );
 
 			internal Root( Control control ) : base( control, control )
 			{
@@ -35,7 +36,7 @@ namespace GridDesign.Tests
 			protected override void PositionChildElements()
 			{
 				this.ChildElements.Clear();
-				this.Area.Initialize( this.Client, new Size( 1000, 500 ) );
+				this.Area.Initialize( this.Client, this.ClientSize );
 				this.Area.Rect = this.RectInsideBorders;
 				this.ChildElements.Add( this.Area );
 			}
@@ -72,6 +73,20 @@ namespace GridDesign.Tests
 
 				// The other axis has not moved.
 				Assert.Equal( host.Root.Area.RectInsideBorders.Y, host.Root.Client.Rect.Y );
+			}
+		}
+
+		[Fact]
+		public void ContentThatTheHorizontalBarLeavesTooLittleHeightGetsTheVerticalBar()
+		{
+			using ( Host host = new Host() )
+			{
+				host.Root.VerifyChildElements( true );
+				host.Root.ClientSize = new Size( 1000, host.Root.Area.RectInsideBorders.Height - 5 );
+				host.Root.DirtyChildElements();
+				host.Root.VerifyChildElements( true );
+
+				Assert.True( host.Root.Area.IsScrollbarShown( true ) && host.Root.Area.IsScrollbarShown( false ) );
 			}
 		}
 	}

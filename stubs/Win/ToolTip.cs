@@ -68,6 +68,13 @@ namespace Infragistics.Win
 				this.window.Hide();
 		}
 
+		/// <summary>Closes the tip's window.</summary>
+		public void Dispose()
+		{
+			if ( null != this.window )
+				this.window.Dispose();
+		}
+
 		private class TipWindow : Form
 		{
 			private readonly ToolTip tip;
