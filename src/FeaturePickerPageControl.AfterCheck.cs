@@ -298,7 +298,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 						// "C" is the fixed-headers parent node. Band nodes under it are enabled
 						// only while UseFixedHeaders is on. Children whose NodeData is not a
 						// BandInfo keep their current Enabled state.
-						UltraTreeNode treeNode = treeFeatures.GetNodeByKey( "C" );
+						UltraTreeNode treeNode = treeFeatures.GetNodeByKey( FEATURENODE_FIXEDHEADERS );
 
 						if ( null != treeNode )
 						{
@@ -1199,8 +1199,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 				// "A" is the card-view parent node. The test applies to any node below it, whether
 				// or not its key matched a case above.
-				UltraTreeNode colNode = this.treeFeatures.GetNodeByKey( "A" );
-				if ( null != colNode && colNode.IsAncestorOf( e.TreeNode ) )
+				UltraTreeNode cardViewNode = this.treeFeatures.GetNodeByKey( FEATURENODE_CARDVIEW );
+				if ( null != cardViewNode && cardViewNode.IsAncestorOf( e.TreeNode ) )
 				{
 					// While a band is in card view, the nodes under its card-view node are
 					// disabled. Unchecking enables them again.
@@ -1244,7 +1244,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 				// "C" is the fixed-headers parent. Its descendants carry either a BandInfo, which
 				// fixes a band header, or a ColumnInfo, which fixes a column header. Both lookups
 				// run, so a node fills whichever one matches.
-				UltraTreeNode fixedHeadersNode = this.treeFeatures.GetNodeByKey( "C" );
+				UltraTreeNode fixedHeadersNode = this.treeFeatures.GetNodeByKey( FEATURENODE_FIXEDHEADERS );
 				if ( null != fixedHeadersNode && fixedHeadersNode.IsAncestorOf( e.TreeNode ) )
 				{
 					BandInfo bandInfo = ((NodeInfo)e.TreeNode.Tag).NodeData as BandInfo;

@@ -49,8 +49,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		private	bool									externalDragSource = false;
 		private	Rectangle								lastDrawRect = Rectangle.Empty;
 
-		private static int tmp = 0;
-
 		#endregion Member Variables
 
 		#region Constructor
@@ -547,11 +545,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 						// If the headers are not in a separate area, we'll drag the cells with it
 						if ( ! this.AreColumnHeadersInSeparateArea )
 						{
-							headerElem = layoutArea.GetDescendant( typeof( CellUIElement ), this.columnBeingDragged );
-							draggedSiblingElem = headerElem;
+							draggedSiblingElem = layoutArea.GetDescendant( typeof( CellUIElement ), this.columnBeingDragged );
 
-							if ( null != headerElem )
-								dragElemRect = Rectangle.Union( dragElemRect, headerElem.Rect );
+							if ( null != draggedSiblingElem )
+								dragElemRect = Rectangle.Union( dragElemRect, draggedSiblingElem.Rect );
 						}
 					}
 					else
@@ -583,11 +580,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 					// Cells will include header
 					if ( ! this.AreColumnHeadersInSeparateArea )
 					{
-						cellElem = layoutArea.GetDescendant( typeof( HeaderUIElement ), this.columnBeingDragged.Header );
-						draggedSiblingElem = cellElem;
+						draggedSiblingElem = layoutArea.GetDescendant( typeof( HeaderUIElement ), this.columnBeingDragged.Header );
 
-						if ( null != cellElem )
-							dragElemRect = Rectangle.Union( dragElemRect, cellElem.Rect );
+						if ( null != draggedSiblingElem )
+							dragElemRect = Rectangle.Union( dragElemRect, draggedSiblingElem.Rect );
 					}
 				}
 
@@ -601,9 +597,9 @@ namespace Infragistics.Win.UltraWinGrid.Design
 					Bitmap bitmap = new Bitmap( dragElemRect.Width, dragElemRect.Height );
 					Graphics graphics = Graphics.FromImage( bitmap );
 
-					System.Drawing.Drawing2D.Matrix prevTransform = new System.Drawing.Drawing2D.Matrix( 1, 0, 0, 1, - dragElemRect.X, - dragElemRect.Y );
+					System.Drawing.Drawing2D.Matrix translateTransform = new System.Drawing.Drawing2D.Matrix( 1, 0, 0, 1, - dragElemRect.X, - dragElemRect.Y );
 
-					graphics.Transform = prevTransform;
+					graphics.Transform = translateTransform;
 
 					try
 					{
@@ -634,8 +630,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
 						this.drawingDragEffect = false;
 					}
 
-					prevTransform.Dispose();
-					prevTransform = null;
+					translateTransform.Dispose();
+					translateTransform = null;
 
 					graphics.Dispose();
 					graphics = null;
@@ -729,12 +725,12 @@ namespace Infragistics.Win.UltraWinGrid.Design
 				else
 				{
 					bool fDropValid = false;
-					bool fUseDropRect = false;
-					Rectangle dragRect = Rectangle.Empty;
+					bool fDropTargetValid = false;
+					Rectangle dropRect = Rectangle.Empty;
 					DropLocation dropLocation;  
-					bool fDropDropFromExternalSource = false;
+					bool fUseDropRect = false;
 		
-					fDropValid = DragDropHelper( mousePos, false, out fUseDropRect, out dragRect, out dropLocation, out fDropDropFromExternalSource );
+					fDropValid = DragDropHelper( mousePos, false, out fDropTargetValid, out dropRect, out dropLocation, out fUseDropRect );
 
 					this.drawDropRect = Rectangle.Empty;
 
@@ -746,11 +742,11 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 					this.DragEffectMove();
 
-					if ( fUseDropRect && ! fDropDropFromExternalSource )
+					if ( fDropTargetValid && ! fUseDropRect )
 					{
 						if ( null == this.dropGuide )
 						{
-							this.dropGuide = new DragDropGuide( this.Control, dragRect, dropLocation );
+							this.dropGuide = new DragDropGuide( this.Control, dropRect, dropLocation );
 
 							this.dropGuide.BringToFront();
 
@@ -758,15 +754,15 @@ namespace Infragistics.Win.UltraWinGrid.Design
 								this.dragEffect.BringToFront();
 						}
 
-						this.dropGuide.Initialize( dragRect, dropLocation );
+						this.dropGuide.Initialize( dropRect, dropLocation );
 						this.dropGuide.Show();
 						this.dragEffect.Update( false );
 					}
 					else
 					{
 						// Otherwise, we have to draw the indication ourselves
-						if ( fDropDropFromExternalSource )
-							this.drawDropRect = dragRect;
+						if ( fUseDropRect )
+							this.drawDropRect = dropRect;
 		
 						if ( null != this.dropGuide )
 							this.dropGuide.Hide();

@@ -1200,11 +1200,11 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			{
 				bool isCardView = this.band.CardView;
 				// The flag is true when the band's label style is WithCellData.
-				bool isRowLayoutLabelStyleLabelOnly = (this.band.RowLayoutLabelStyle == RowLayoutLabelStyle.WithCellData);
+				bool isLabelStyleWithCellData = (this.band.RowLayoutLabelStyle == RowLayoutLabelStyle.WithCellData);
 				
 				// In standard view with separate labels, the side and bottom label positions are
 				// switched off.
-				if (!isCardView && !isRowLayoutLabelStyleLabelOnly)
+				if (!isCardView && !isLabelStyleWithCellData)
 					return true;
 
 				return false;
@@ -1605,12 +1605,12 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		{
 			// Only an actual list item counts as a selection. Plain text in the edit portion, such
 			// as the count text set by SyncLayoutCombos, leaves SelectedItem null.
-			string str = comboBoxLayout.SelectedItem != null ? comboBoxLayout.SelectedItem.DisplayText.Trim() : null;
-			bool isBandSelected = str != null && str.Length > 0;
+			string selectedLayoutKey = comboBoxLayout.SelectedItem != null ? comboBoxLayout.SelectedItem.DisplayText.Trim() : null;
+			bool isLayoutSelected = selectedLayoutKey != null && selectedLayoutKey.Length > 0;
 			// Load and Remove stay disabled until a non-blank saved layout is picked from the
 			// list.
-			this.cmdLoadLayout.Enabled = isBandSelected;
-			this.cmdRemoveLayout.Enabled = isBandSelected;
+			this.cmdLoadLayout.Enabled = isLayoutSelected;
+			this.cmdRemoveLayout.Enabled = isLayoutSelected;
 		}
 		private void cmRowLayoutControlContextMenu_Popup(object sender, System.EventArgs e)
 		{
@@ -3191,18 +3191,18 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		/// </summary>
 		private UltraGridColumn GetColumnFromPoint(Point screenPoint)
 		{
-			RowLayoutGridControlUIElement uiElement = this.rowLayoutGridControl.MainElement;
+			RowLayoutGridControlUIElement mainElement = this.rowLayoutGridControl.MainElement;
 
 			// The current mouse position is read and converted to the grid control's client
 			// coordinates before hit testing.
 			System.Drawing.Point p = Control.MousePosition;
-			p = uiElement.Control.PointToClient( p );
+			p = mainElement.Control.PointToClient( p );
 
-			UIElement tempEle = uiElement.ElementFromPoint(p);
+			UIElement elementAtPoint = mainElement.ElementFromPoint(p);
             
-			if ( tempEle != null )
+			if ( elementAtPoint != null )
 			{
-				Infragistics.Win.UltraWinGrid.HeaderUIElement headerUIElement = tempEle.GetAncestor(typeof(Infragistics.Win.UltraWinGrid.HeaderUIElement)) as Infragistics.Win.UltraWinGrid.HeaderUIElement;
+				Infragistics.Win.UltraWinGrid.HeaderUIElement headerUIElement = elementAtPoint.GetAncestor(typeof(Infragistics.Win.UltraWinGrid.HeaderUIElement)) as Infragistics.Win.UltraWinGrid.HeaderUIElement;
 
 				if ( headerUIElement != null)
 				{
@@ -3211,7 +3211,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 				else
 				{
 					// Cells are tried only when the point is not inside a header.
-					Infragistics.Win.UltraWinGrid.CellUIElement cellUIElement = tempEle.GetAncestor(typeof(Infragistics.Win.UltraWinGrid.CellUIElement)) as Infragistics.Win.UltraWinGrid.CellUIElement;
+					Infragistics.Win.UltraWinGrid.CellUIElement cellUIElement = elementAtPoint.GetAncestor(typeof(Infragistics.Win.UltraWinGrid.CellUIElement)) as Infragistics.Win.UltraWinGrid.CellUIElement;
 
 					if ( cellUIElement != null )
 					{
