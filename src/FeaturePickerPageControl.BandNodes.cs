@@ -29,9 +29,9 @@ namespace Infragistics.Win.UltraWinGrid.Design
 					// Card view nodes are only kept for UltraGrid; for other grid types this array
 					// stays all false and is never used.
 					if ( this.typeOfGridBeingDesigned == typeof(UltraGrid) )
-						this.GetBandNodesExpandedStatus( this.treeFeatures.GetNodeByKey( "A" ).Nodes, cardViewBandNodesExpanded );
+						this.GetBandNodesExpandedStatus( this.treeFeatures.GetNodeByKey( FEATURENODE_CARDVIEW ).Nodes, cardViewBandNodesExpanded );
 					bool[] fixedHeaderBandNodesExpanded = new bool[ this.gridTemp.DisplayLayout.Bands.Count ];
-					this.GetBandNodesExpandedStatus( this.treeFeatures.GetNodeByKey( "C" ).Nodes, fixedHeaderBandNodesExpanded );
+					this.GetBandNodesExpandedStatus( this.treeFeatures.GetNodeByKey( FEATURENODE_FIXEDHEADERS ).Nodes, fixedHeaderBandNodesExpanded );
 
 					// Taken before the layout copy below, so it compares the structures as they
 					// were before syncing.
@@ -66,11 +66,11 @@ namespace Infragistics.Win.UltraWinGrid.Design
 							this.UpdateCardViewBandNodes( this.gridTemp );
 							// Clear() in the rebuild dropped the old nodes, so their expanded
 							// state is put back from the captured array.
-							this.SetBandNodesExpandedStatus(  this.treeFeatures.GetNodeByKey( "A" ).Nodes, cardViewBandNodesExpanded );
+							this.SetBandNodesExpandedStatus(  this.treeFeatures.GetNodeByKey( FEATURENODE_CARDVIEW ).Nodes, cardViewBandNodesExpanded );
 						}
 
 						this.UpdateFixedHeaderBandNodes( this.gridTemp );
-						this.SetBandNodesExpandedStatus( this.treeFeatures.GetNodeByKey( "C" ).Nodes, fixedHeaderBandNodesExpanded );
+						this.SetBandNodesExpandedStatus( this.treeFeatures.GetNodeByKey( FEATURENODE_FIXEDHEADERS ).Nodes, fixedHeaderBandNodesExpanded );
 
 						this.treeFeatures.EventManager.AllEventsEnabled = true;
 						this.treeFeatures.EndUpdate();
@@ -79,7 +79,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 					{
 						// In case they changed the fixed state of any of the columns, we need to update the tree.
 						//
-						UltraTreeNode fixedHeaderPB = this.treeFeatures.GetNodeByKey( "C" );
+						UltraTreeNode fixedHeaderPB = this.treeFeatures.GetNodeByKey( FEATURENODE_FIXEDHEADERS );
 						// Only direct children are visited here; UpdateFixedHeaderColumnNodes
 						// recurses into nested band nodes itself.
 						if ( fixedHeaderPB != null )
@@ -167,7 +167,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
         /// <param name="grid">Grid to create the tree for.</param>
         private void UpdateCardViewBandNodes( UltraGridBase grid )
         {
-            UltraTreeNode cardViewPB = this.treeFeatures.GetNodeByKey( "A" );            
+            UltraTreeNode cardViewPB = this.treeFeatures.GetNodeByKey( FEATURENODE_CARDVIEW );            
                             
             // We have already inited the pb node in InitCardViewPropertyBag.
             //
@@ -198,7 +198,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
         /// <param name="grid">Grid to create the tree for.</param>
         private void UpdateFixedHeaderBandNodes( UltraGridBase grid )
         {
-            UltraTreeNode fixedHeaderPB = this.treeFeatures.GetNodeByKey( "C" );            
+            UltraTreeNode fixedHeaderPB = this.treeFeatures.GetNodeByKey( FEATURENODE_FIXEDHEADERS );            
                             
             // We have already inited the pb node in InitFixedHeaderPropertyBag.
             //
