@@ -239,10 +239,10 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 			// Position and z-order are set before showing so the window appears in place without
 			// taking focus.
-			SetWindowPos( ((IntPtr)this.Handle).ToInt32(), ShowNoActivateForm.HWND_TOPMOST, 
+			SetWindowPos( this.Handle.ToInt32(), ShowNoActivateForm.HWND_TOPMOST, 
 				bounds.X, bounds.Y, bounds.Width, bounds.Height, ShowNoActivateForm.SWP_NOACTIVATE );
 
-			ShowWindow( ((IntPtr)this.Handle).ToInt32(), ShowNoActivateForm.SW_SHOWNA );
+			ShowWindow( this.Handle.ToInt32(), ShowNoActivateForm.SW_SHOWNA );
 		}
 	}
 

@@ -699,16 +699,12 @@ namespace Infragistics.Win.UltraWinGrid.Design
 
 
 				case "showAllColumns":
-                    RowLayoutGridControlUIElement rl = this.RowLayoutGridControlUIElement;
-
-                    rl.ShowAllColumns();
+                    this.RowLayoutGridControlUIElement.ShowAllColumns();
 
 					break;
 
 				case "hideAllColumns":
-                    RowLayoutGridControlUIElement rlui = this.RowLayoutGridControlUIElement;
-
-                    rlui.HideAllColumns();
+                    this.RowLayoutGridControlUIElement.HideAllColumns();
 
 					break;
 			}

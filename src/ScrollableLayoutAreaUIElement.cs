@@ -17,8 +17,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		/// <param name="parent"></param>
 		internal ScrollableLayoutAreaUIElement( UIElement parent ) : base( parent )
 		{
-			// Assigns the field to itself; the real area arrives through Initialize.
-			this.rowLayoutArea = this.rowLayoutArea;
 		}
 
 		internal void Initialize( RowLayoutAreaElement rowLayoutArea )
