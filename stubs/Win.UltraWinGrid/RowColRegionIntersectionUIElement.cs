@@ -9,15 +9,9 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 		}
 
-		internal object RowScrollRegion { get; private set; }
-
-		internal object ColScrollRegion { get; private set; }
-
-		/// <summary>Binds the element to the regions it shows.</summary>
+		/// <summary>Called with the regions the element shows; the stand-in has one region of each kind and keeps none.</summary>
 		protected void Initialize(object rowScrollRegion, object colScrollRegion)
 		{
-			this.RowScrollRegion = rowScrollRegion;
-			this.ColScrollRegion = colScrollRegion;
 		}
 	}
 }

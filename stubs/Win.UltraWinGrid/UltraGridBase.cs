@@ -21,7 +21,6 @@ namespace Infragistics.Win.UltraWinGrid
 		private object dataSource;
 		private string dataMember;
 		private IList boundList;
-		private bool designMode;
 
 		public UltraGridBase()
 		{
@@ -70,7 +69,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		bool IGridDesignInfo.DesignMode
 		{
-			set { this.designMode = value; }
+			set { }
 		}
 
 		GridBagLayoutManager IGridDesignInfo.GetCellAreaGridBagLayoutManager(UltraGridBand band)
@@ -103,7 +102,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 			BindingContext context = this.BindingContext != null ? this.BindingContext : new BindingContext();
 			BindingManagerBase manager = context[dataSource, dataMember == null ? "" : dataMember];
-			object list = manager is CurrencyManager ? (object)((CurrencyManager)manager).List : dataSource;
+			object list = manager is CurrencyManager ? ((CurrencyManager)manager).List : dataSource;
 			this.boundList = list as IList;
 			string key = string.IsNullOrEmpty(dataMember) ? ListBindingHelper.GetListName(list, null) : dataMember.Substring(dataMember.LastIndexOf('.') + 1);
 			this.AddBand(list, key, null, new PropertyDescriptor[0]);

@@ -6,14 +6,12 @@ namespace Infragistics.Win.UltraWinToolbars
 	/// </summary>
 	public class UltraToolbar
 	{
-		private readonly string key;
 		private readonly ToolbarSettings settings = new ToolbarSettings();
 		private readonly ToolsCollection tools = new ToolsCollection();
 
 		/// <summary>Creates the toolbar.</summary>
 		public UltraToolbar( string key )
 		{
-			this.key = key;
 		}
 
 		/// <summary>The column it is docked in.</summary>

@@ -9,7 +9,6 @@ namespace Infragistics.Win
 	/// </summary>
 	public class ToolTip
 	{
-		private readonly System.Windows.Forms.Control owner;
 		private TipWindow window = null;
 		private Font font = System.Windows.Forms.Control.DefaultFont;
 		private string toolTipText = "";
@@ -17,7 +16,6 @@ namespace Infragistics.Win
 		/// <summary>Creates a tip for <paramref name="owner"/>.</summary>
 		public ToolTip( System.Windows.Forms.Control owner )
 		{
-			this.owner = owner;
 		}
 
 		/// <summary>The font of the text.</summary>
