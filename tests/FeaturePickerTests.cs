@@ -128,10 +128,10 @@ namespace GridDesign.Tests
 
 		#endregion // Helpers
 
-		#region Jobs
+		#region Scenarios
 
 		[Fact]
-		public void P1_OpeningShowsTheGridsSettingsWithNodesPerBandAndColumn()
+		public void OpeningShowsTheGridsSettingsWithNodesPerBandAndColumn()
 		{
 			UltraGrid grid = SampleGrid.Create();
 			grid.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.SortSingle;
@@ -158,7 +158,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void P2_CheckingANodeOfEachGroupWritesTheDesignedGrid()
+		public void CheckingANodeOfEachGroupWritesTheDesignedGrid()
 		{
 			UltraGrid grid = SampleGrid.Create();
 			using (UltraGridDesignerDialog dialog = Open(grid, false))
@@ -173,7 +173,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void P3_SelectingANodeShowsItsFeatureTitleAndDescription()
+		public void SelectingANodeShowsItsFeatureTitleAndDescription()
 		{
 			using (UltraGridDesignerDialog dialog = Open(SampleGrid.Create(), false))
 			{
@@ -185,7 +185,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void P4_ChangesReportDirtyAndPreviewChangesAreReadBack()
+		public void ChangesReportDirtyAndPreviewChangesAreReadBack()
 		{
 			UltraGrid grid = SampleGrid.Create();
 			using (UltraGridDesignerDialog dialog = Open(grid, false))
@@ -208,7 +208,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void P5_TheSplitterPositionIsKeptFromOneOpeningToTheNext()
+		public void TheSplitterPositionIsKeptFromOneOpeningToTheNext()
 		{
 			Registry.CurrentUser.DeleteSubKeyTree(UltraGridDesignerDialog.DESIGNER_REG_KEY, false);
 			try
@@ -227,9 +227,9 @@ namespace GridDesign.Tests
 			}
 		}
 
-		#endregion // Jobs
+		#endregion // Scenarios
 
-		#region Rules
+		#region Edge cases
 
 		[Fact]
 		public void EachGroupIsReadBackFromTheGrid()
@@ -295,6 +295,6 @@ namespace GridDesign.Tests
 			}
 		}
 
-		#endregion // Rules
+		#endregion // Edge cases
 	}
 }

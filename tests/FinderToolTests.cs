@@ -14,7 +14,7 @@ namespace GridDesign.Tests
 		private class TestFinderTool : FinderTool
 		{
 			public void Press(MouseButtons button) { this.OnMouseDown(new MouseEventArgs(button, 1, 0, 0, 0)); }
-			public void Move() { this.OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0)); }
+			public void MoveMouse() { this.OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0)); }
 			public void Release() { this.OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)); }
 		}
 
@@ -43,7 +43,7 @@ namespace GridDesign.Tests
 				finder.Press(MouseButtons.Left);
 				Cursor.Position = button.PointToScreen(new Point(60, 20));
 				Application.DoEvents();
-				finder.Move();
+				finder.MoveMouse();
 				Assert.Same(button, captured);
 				finder.Release();
 
@@ -66,7 +66,7 @@ namespace GridDesign.Tests
 				finder.CaptureEnded += delegate { ended = true; };
 
 				finder.Press(MouseButtons.Left);
-				finder.Move();
+				finder.MoveMouse();
 				finder.Release();
 
 				Assert.False(finder.Capture);

@@ -150,10 +150,10 @@ namespace GridDesign.Tests
 
 		#endregion // Helpers
 
-		#region Jobs
+		#region Scenarios
 
 		[Fact]
-		public void R1_OpeningShowsEachVisibleColumnWhereTheLayoutPutsItAndListsTheHiddenOnes()
+		public void OpeningShowsEachVisibleColumnWhereTheLayoutPutsItAndListsTheHiddenOnes()
 		{
 			UltraGrid grid = SampleGrid.Create();
 			UltraGridBand band = grid.DisplayLayout.Bands[0];
@@ -187,7 +187,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R2_EachOptionOfTheTreeWritesTheBand()
+		public void EachOptionOfTheTreeWritesTheBand()
 		{
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
@@ -225,7 +225,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R3_ArrangeColumnsLaysTheVisibleColumnsOutInNLogicalColumns()
+		public void ArrangeColumnsLaysTheVisibleColumnsOutInNLogicalColumns()
 		{
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
@@ -244,7 +244,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R4_SaveLoadWithThePromptRemoveAndResetTheLayout()
+		public void SaveLoadWithThePromptRemoveAndResetTheLayout()
 		{
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
@@ -286,7 +286,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R5_TheContextMenuActsOnTheColumnUnderThePointerOrOnTheBand()
+		public void TheContextMenuActsOnTheColumnUnderThePointerOrOnTheBand()
 		{
 			// Settings an earlier run of the designer saved could open the dialog with Column Settings shown.
 			Registry.CurrentUser.DeleteSubKeyTree(RowLayoutDesignerDialog.ROWLAYOUTDESIGNER_REG_KEY, false);
@@ -328,7 +328,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R6_TheColumnSettingsPaneEditsTheClickedColumnAndPushesOverlappedNeighbours()
+		public void TheColumnSettingsPaneEditsTheClickedColumnAndPushesOverlappedNeighbours()
 		{
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
@@ -356,7 +356,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R11_ThePaneArrangementIsKeptFromOneOpeningToTheNext()
+		public void ThePaneArrangementIsKeptFromOneOpeningToTheNext()
 		{
 			Registry.CurrentUser.DeleteSubKeyTree(RowLayoutDesignerDialog.ROWLAYOUTDESIGNER_REG_KEY, false);
 			try
@@ -376,9 +376,9 @@ namespace GridDesign.Tests
 			}
 		}
 
-		#endregion // Jobs
+		#endregion // Scenarios
 
-		#region Rules
+		#region Edge cases
 
 		[Fact]
 		public void ShowingAColumnPushesTheColumnsItNowOverlapsAndChangesMarkTheLayoutDirty()
@@ -415,6 +415,6 @@ namespace GridDesign.Tests
 			}
 		}
 
-		#endregion // Rules
+		#endregion // Edge cases
 	}
 }

@@ -14,7 +14,7 @@ using static GridDesign.Tests.RowLayoutDesignerTests;
 
 namespace GridDesign.Tests
 {
-	// The row-layout designer's mouse jobs (R7 to R10), driven through the controls' own mouse handlers with the pointer
+	// The row-layout designer's mouse work (moving, span resizing, the Available Columns list, scrolling), driven through the controls' own mouse handlers with the pointer
 	// put on each point first (the code also reads the pointer's position).
 	public class RowLayoutDragTests
 	{
@@ -109,10 +109,10 @@ namespace GridDesign.Tests
 
 		#endregion // Helpers
 
-		#region Jobs
+		#region Scenarios
 
 		[Fact]
-		public void R7_DraggingAColumnInsertsItBesideOrBelowTheTargetOrInEmptySpace()
+		public void DraggingAColumnInsertsItBesideOrBelowTheTargetOrInEmptySpace()
 		{
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
@@ -150,7 +150,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R8_DraggingAResizingGuideChangesTheSpan()
+		public void DraggingAResizingGuideChangesTheSpan()
 		{
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
@@ -169,7 +169,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R9_TheAvailableColumnsListShowsAndHidesColumnsAndFollowsEachChange()
+		public void TheAvailableColumnsListShowsAndHidesColumnsAndFollowsEachChange()
 		{
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			using (RowLayoutDesignerDialog dialog = Open(band))
@@ -220,7 +220,7 @@ namespace GridDesign.Tests
 		}
 
 		[Fact]
-		public void R10_TheLayoutAreaScrollsWithItsScrollbarsAndWhileADragNearsItsEdge()
+		public void TheLayoutAreaScrollsWithItsScrollbarsAndWhileADragNearsItsEdge()
 		{
 			UltraGridBand band = SampleGrid.Create().DisplayLayout.Bands[0];
 			band.Columns["Phone"].Hidden = false;
@@ -256,9 +256,9 @@ namespace GridDesign.Tests
 			}
 		}
 
-		#endregion // Jobs
+		#endregion // Scenarios
 
-		#region Rules
+		#region Edge cases
 
 		[Fact]
 		public void TheDropSideComesFromThePointersQuarterOfAWideOrTallTarget()
@@ -388,6 +388,6 @@ namespace GridDesign.Tests
 			}
 		}
 
-		#endregion // Rules
+		#endregion // Edge cases
 	}
 }
