@@ -9,7 +9,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 		}
 
-		/// <summary>Called with the regions the element shows; the stand-in has one region of each kind and keeps none.</summary>
+		/// <summary>Called with the regions the element shows; the stand-in keeps none.</summary>
 		protected void Initialize(object rowScrollRegion, object colScrollRegion)
 		{
 		}
